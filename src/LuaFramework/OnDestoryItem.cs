@@ -1,0 +1,36 @@
+using UnityEngine;
+
+namespace LuaFramework
+{
+    /// <summary>
+    /// Runs the assigned callback when Unity destroys this component, which includes its GameObject
+    /// being destroyed.
+    /// </summary>
+    public class OnDestoryItem : MonoBehaviour
+    {
+        public DestoryFuc destoryFuc;
+
+        public OnDestoryItem()
+        {
+            return;
+        }
+
+        public void SetDestoryItem(DestoryFuc destory)
+        {
+            this.destoryFuc = destory;
+            return;
+        }
+
+        protected void OnDestroy()
+        {
+            if (this.destoryFuc != null)
+            {
+                this.destoryFuc();
+            }
+            return;
+        }
+
+
+        public delegate void DestoryFuc();
+    }
+}
