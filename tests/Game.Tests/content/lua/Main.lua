@@ -1,0 +1,5 @@
+require "Network"
+
+function Main()
+  started = true
+end
