@@ -2,4 +2,5 @@ require "Network"
 
 function Main()
   started = true
+  print("Lua Main() ran")
 end
