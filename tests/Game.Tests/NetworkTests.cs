@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using LuaFramework;
@@ -101,14 +103,29 @@ public class NetworkTests
             Assert.True(Await("101"), Codes());
             Net.SendConnect();
             Assert.True(Await("101,101"), Codes());
-            server.Kill();
-            Assert.True(Await("101,101,103"), Codes());
+        });
+        TcpListener closing = new TcpListener(IPAddress.Loopback, 0);
+        closing.Start();
+        int oldPort = AppConst.SocketPort;
+        AppConst.SocketPort = ((IPEndPoint)closing.LocalEndpoint).Port;
+        program.Run("Network.events = {}");
+        try
+        {
             Net.SendConnect();
-            Assert.True(Await("101,101,103,100"), Codes());
+            closing.AcceptTcpClient().Close();
+            Assert.True(Await("101,103"), Codes());
+            closing.Stop();
+            Net.SendConnect();
+            Assert.True(Await("101,103,100"), Codes());
             Net.Close();
             TestEnv.Frames(5);
-            Assert.Equal("101,101,103,100", Codes());
-        });
+            Assert.Equal("101,103,100", Codes());
+        }
+        finally
+        {
+            closing.Stop();
+            AppConst.SocketPort = oldPort;
+        }
     }
 
     [Fact]
