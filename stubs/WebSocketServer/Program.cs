@@ -1,4 +1,4 @@
-// Stand-in for the web socket server: echoes each text message back to its client, on 127.0.0.1 only.
+// Stand-in for the web socket server: echoes each text message back to its client, on 127.0.0.1 only, as ws://localhost:<port>.
 // Usage: WebSocketServer <port>
 using System;
 using System.Net;
@@ -7,7 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 
 HttpListener http = new HttpListener();
-http.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
+http.Prefixes.Add("http://localhost:" + args[0] + "/");
 http.Start();
 Console.WriteLine("listening on 127.0.0.1:" + args[0]);
 while (true)

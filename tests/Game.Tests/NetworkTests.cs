@@ -137,7 +137,7 @@ public class NetworkTests
         try
         {
             List<string> got = new List<string>();
-            TeldaRexWebSocket ws = TeldaRexBehaviour.AddWebSocketConnect(go, "ws://127.0.0.1:" + port);
+            TeldaRexWebSocket ws = TeldaRexBehaviour.AddWebSocketConnect(go, "ws://localhost:" + port);
             ws.onOpen = () => got.Add("open");
             ws.onClose = () => got.Add("close");
             ws.messageReceive = m => got.Add(m);
