@@ -7,8 +7,6 @@ using UnityEngine;
 
 namespace LuaInterface
 {
-    public delegate Delegate DelegateValue(LuaFunction func, LuaTable self, bool flag);
-
     // A registry reference to a Lua value; == is true when both refer to the same Lua value.
     public abstract class LuaBaseRef : IDisposable
     {

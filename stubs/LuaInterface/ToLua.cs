@@ -152,7 +152,10 @@ namespace LuaInterface
             throw LuaDLL.ArgError(l, idx, "string");
         }
 
-        public static T[] CheckObjectArray<T>(IntPtr L, int idx)
+        public static T[] CheckObjectArray<T>(IntPtr L, int idx) => CheckArray(L, idx, () => (T)CheckObject(L, -1, typeof(T)));
+        public static string[] CheckStringArray(IntPtr L, int idx) => CheckArray(L, idx, () => CheckString(L, -1));
+
+        static T[] CheckArray<T>(IntPtr L, int idx, Func<T> item)
         {
             Lua l = Lua.FromIntPtr(L);
             if (l.Type(idx) != LuaType.Table) return (T[])CheckObject(L, idx, typeof(T[]));
@@ -161,22 +164,7 @@ namespace LuaInterface
             for (int i = 0; i < a.Length; i++)
             {
                 l.RawGetInteger(idx, i + 1);
-                a[i] = (T)CheckObject(L, -1, typeof(T));
-                l.Pop(1);
-            }
-            return a;
-        }
-
-        public static string[] CheckStringArray(IntPtr L, int idx)
-        {
-            Lua l = Lua.FromIntPtr(L);
-            if (l.Type(idx) != LuaType.Table) return (string[])CheckObject(L, idx, typeof(string[]));
-            idx = l.AbsIndex(idx);
-            string[] a = new string[l.RawLen(idx)];
-            for (int i = 0; i < a.Length; i++)
-            {
-                l.RawGetInteger(idx, i + 1);
-                a[i] = CheckString(L, -1);
+                a[i] = item();
                 l.Pop(1);
             }
             return a;
@@ -203,40 +191,13 @@ namespace LuaInterface
             return (LuaTable)ToVar(LuaState.Get(L), l, idx);
         }
 
-        public static Vector2 ToVector2(IntPtr L, int idx)
-        {
-            if (ToObject(L, idx) is Vector2 v) return v;
-            float[] f = Fields(L, idx, "xy");
-            return new Vector2(f[0], f[1]);
-        }
+        public static Vector2 ToVector2(IntPtr L, int idx) => ToValue(L, idx, "xy", f => new Vector2(f[0], f[1]));
+        public static Vector3 ToVector3(IntPtr L, int idx) => ToValue(L, idx, "xyz", f => new Vector3(f[0], f[1], f[2]));
+        public static Vector4 ToVector4(IntPtr L, int idx) => ToValue(L, idx, "xyzw", f => new Vector4(f[0], f[1], f[2], f[3]));
+        internal static Quaternion ToQuaternion(IntPtr L, int idx) => ToValue(L, idx, "xyzw", f => new Quaternion(f[0], f[1], f[2], f[3]));
+        public static Color ToColor(IntPtr L, int idx) => ToValue(L, idx, "rgba", f => new Color(f[0], f[1], f[2], f[3]));
 
-        public static Vector3 ToVector3(IntPtr L, int idx)
-        {
-            if (ToObject(L, idx) is Vector3 v) return v;
-            float[] f = Fields(L, idx, "xyz");
-            return new Vector3(f[0], f[1], f[2]);
-        }
-
-        public static Vector4 ToVector4(IntPtr L, int idx)
-        {
-            if (ToObject(L, idx) is Vector4 v) return v;
-            float[] f = Fields(L, idx, "xyzw");
-            return new Vector4(f[0], f[1], f[2], f[3]);
-        }
-
-        internal static Quaternion ToQuaternion(IntPtr L, int idx)
-        {
-            if (ToObject(L, idx) is Quaternion q) return q;
-            float[] f = Fields(L, idx, "xyzw");
-            return new Quaternion(f[0], f[1], f[2], f[3]);
-        }
-
-        public static Color ToColor(IntPtr L, int idx)
-        {
-            if (ToObject(L, idx) is Color c) return c;
-            float[] f = Fields(L, idx, "rgba");
-            return new Color(f[0], f[1], f[2], f[3]);
-        }
+        static T ToValue<T>(IntPtr L, int idx, string keys, Func<float[], T> make) => ToObject(L, idx) is T v ? v : make(Fields(L, idx, keys));
 
         public static int op_ToString(IntPtr L)
         {

@@ -71,14 +71,7 @@ namespace Spine.Unity
             if (data != null && data.FindAnimation(startAnimation) != null) state.SetAnimation(0, startAnimation, loop);
         }
 
-        public void Update(float deltaTime)
-        {
-            if (state == null) return;
-            deltaTime *= timeScale;
-            skeleton.Update(deltaTime);
-            state.Update(deltaTime);
-            state.Apply(skeleton);
-        }
+        public void Update(float deltaTime) => state?.Update(deltaTime * timeScale);
     }
 
     public class SkeletonAnimation : SkeletonRenderer

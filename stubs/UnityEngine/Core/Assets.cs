@@ -22,7 +22,7 @@ namespace UnityEngine
     }
 
     // Plays nothing: keeps the state, and every clip started is added to played.
-    public class AudioSource : Behaviour
+    public class AudioSource : Component
     {
         public static readonly List<AudioClip> played = new List<AudioClip>();
         public AudioClip clip { get; set; }

@@ -5,17 +5,15 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
+    public sealed class WaitForEndOfFrame { }
 
-    public class AsyncOperation : YieldInstruction { }
+    public class AsyncOperation { }
 
     public abstract class CustomYieldInstruction : IEnumerator
     {
@@ -27,7 +25,7 @@ namespace UnityEngine
 
     // A yielded IEnumerator (CustomYieldInstruction and WWW included) runs nested until it ends; null, numbers and
     // anything else wait for the next frame. An exception is logged and ends the coroutine.
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal static readonly List<Coroutine> running = new List<Coroutine>();
         readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();

@@ -48,7 +48,7 @@ namespace UnityEngine
         {
             behaviours.RemoveAll(b => b.destroyed);
             foreach (MonoBehaviour b in behaviours.ToArray())
-                if (!b.destroyed && b.enabled && b.gameObject.InScene && b.gameObject.activeInHierarchy) yield return b;
+                if (!b.destroyed && b.gameObject.InScene && b.gameObject.activeInHierarchy) yield return b;
         }
     }
 

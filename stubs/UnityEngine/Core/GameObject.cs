@@ -34,7 +34,7 @@ namespace UnityEngine
             bool was = activeInHierarchy;
             activeSelf = value;
             if (value) Wake();
-            else if (was) ForTree(b => { if (b.awoken && b.enabled) b.Send("OnDisable"); });
+            else if (was) ForTree(b => { if (b.awoken) b.Send("OnDisable"); });
         }
 
         void ForTree(Action<MonoBehaviour> act)

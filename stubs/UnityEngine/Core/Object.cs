@@ -14,7 +14,6 @@ namespace UnityEngine
         public virtual string name { get; set; }
         public HideFlags hideFlags { get; set; }
 
-        public static implicit operator bool(Object o) => !IsNull(o);
         static bool IsNull(Object o) => (object)o == null || o.destroyed;
         public static bool operator ==(Object a, Object b) => IsNull(a) || IsNull(b) ? IsNull(a) && IsNull(b) : ReferenceEquals(a, b);
         public static bool operator !=(Object a, Object b) => !(a == b);

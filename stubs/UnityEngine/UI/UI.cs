@@ -4,10 +4,9 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine
 {
-    public class Canvas : Behaviour
+    public class Canvas : Component
     {
         public delegate void WillRenderCanvases();
-        public int sortingOrder { get; set; }
     }
 
     public class CanvasRenderer : Component { }
@@ -18,30 +17,16 @@ namespace UnityEngine.UI
     [RequireComponent(typeof(RectTransform), typeof(CanvasRenderer))]
     public class Graphic : UIBehaviour
     {
-        public Color color { get; set; } = Color.white;
-        public bool raycastTarget { get; set; } = true;
         public RectTransform rectTransform => transform as RectTransform;
-        // The nearest Canvas on this object or above it.
-        public Canvas canvas
-        {
-            get
-            {
-                for (Transform t = transform; t != null; t = t.parent)
-                    if (t.GetComponent<Canvas>() is Canvas c) return c;
-                return null;
-            }
-        }
     }
 
-    public class MaskableGraphic : Graphic { }
-
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         public string text { get; set; } = "";
         public int fontSize { get; set; } = 14;
     }
 
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
         public Sprite sprite { get; set; }
         // Sizes the rect to the sprite's pixel size.
@@ -51,20 +36,18 @@ namespace UnityEngine.UI
         }
     }
 
-    public class Selectable : UIBehaviour { }
-
     // A click reaches a control as IPointerClickHandler.OnPointerClick.
-    public class Button : Selectable, IPointerClickHandler
+    public class Button : UIBehaviour, IPointerClickHandler
     {
         public class ButtonClickedEvent : UnityEvent { }
-        public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
+        public ButtonClickedEvent onClick { get; } = new ButtonClickedEvent();
         public virtual void OnPointerClick(PointerEventData eventData)
         {
             if (IsActive()) onClick.Invoke();
         }
     }
 
-    public class Toggle : Selectable, IPointerClickHandler
+    public class Toggle : UIBehaviour, IPointerClickHandler
     {
         public bool isOn { get; set; } = true;
         public virtual void OnPointerClick(PointerEventData eventData)
@@ -73,11 +56,11 @@ namespace UnityEngine.UI
         }
     }
 
-    public class Slider : Selectable
+    public class Slider : UIBehaviour
     {
         public class SliderEvent : UnityEvent<float> { }
         float min, max = 1f, v;
-        public SliderEvent onValueChanged { get; set; } = new SliderEvent();
+        public SliderEvent onValueChanged { get; } = new SliderEvent();
         public float minValue { get => min; set { min = value; this.value = v; } }
         public float maxValue { get => max; set { max = value; this.value = v; } }
         // Kept within minValue..maxValue; a change is reported to onValueChanged.
@@ -94,23 +77,19 @@ namespace UnityEngine.UI
         }
     }
 
-    public class InputField : Selectable
+    public class InputField : UIBehaviour
     {
         public delegate char OnValidateInput(string text, int charIndex, char addedChar);
         public class SubmitEvent : UnityEvent<string> { }
         public string text { get; set; } = "";
-        public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
+        public SubmitEvent onEndEdit { get; } = new SubmitEvent();
     }
 
-    // Dragging moves content by the pointer delta.
-    public class ScrollRect : UIBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler
+    public class ScrollRect : UIBehaviour
     {
         public RectTransform content { get; set; }
         public virtual void OnBeginDrag(PointerEventData eventData) { }
-        public virtual void OnDrag(PointerEventData eventData)
-        {
-            if (content != null) content.anchoredPosition += eventData.delta;
-        }
+        public virtual void OnDrag(PointerEventData eventData) { }
         public virtual void OnEndDrag(PointerEventData eventData) { }
     }
 }

@@ -7,7 +7,6 @@ namespace UnityEngine
     {
         public float x, y;
         public Vector2(float x, float y) { this.x = x; this.y = y; }
-        public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
         public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
         public static Vector2 operator /(Vector2 a, float d) => new Vector2(a.x / d, a.y / d);
         public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0f);
@@ -56,26 +55,12 @@ namespace UnityEngine
             Quaternion qx = Axis(new Vector3(1f, 0f, 0f), x), qy = Axis(Vector3.up, y), qz = Axis(Vector3.forward, z);
             return qy * qx * qz;
         }
-        public static Quaternion Euler(Vector3 e) => Euler(e.x, e.y, e.z);
         static Quaternion Axis(Vector3 a, float deg)
         {
             double h = deg * Mathf.Deg2Rad * 0.5;
             float s = (float)Math.Sin(h);
             return new Quaternion(a.x * s, a.y * s, a.z * s, (float)Math.Cos(h));
         }
-
-        public Vector3 eulerAngles
-        {
-            get
-            {
-                float sx = 2f * (w * x - y * z);
-                float ex = Math.Abs(sx) >= 1f ? 90f * Math.Sign(sx) : (float)Math.Asin(sx) * Mathf.Rad2Deg;
-                float ey = (float)Math.Atan2(2f * (w * y + x * z), 1f - 2f * (x * x + y * y)) * Mathf.Rad2Deg;
-                float ez = (float)Math.Atan2(2f * (w * z + x * y), 1f - 2f * (x * x + z * z)) * Mathf.Rad2Deg;
-                return new Vector3(Wrap(ex), Wrap(ey), Wrap(ez));
-            }
-        }
-        static float Wrap(float d) => d < 0f ? d + 360f : d;
 
         public static Quaternion LookRotation(Vector3 forward)
         {
@@ -104,7 +89,7 @@ namespace UnityEngine
 
     public struct Matrix4x4
     {
-        public float m00, m01, m02, m03, m10, m11, m12, m13, m20, m21, m22, m23, m30, m31, m32, m33;
+        public float m00, m01, m02, m03, m10, m11, m12, m13, m20, m21, m22, m23;
         public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
         {
             Vector3 c0 = q * new Vector3(s.x, 0f, 0f), c1 = q * new Vector3(0f, s.y, 0f), c2 = q * new Vector3(0f, 0f, s.z);
@@ -113,15 +98,12 @@ namespace UnityEngine
                 m00 = c0.x, m10 = c0.y, m20 = c0.z,
                 m01 = c1.x, m11 = c1.y, m21 = c1.z,
                 m02 = c2.x, m12 = c2.y, m22 = c2.z,
-                m03 = pos.x, m13 = pos.y, m23 = pos.z, m33 = 1f
+                m03 = pos.x, m13 = pos.y, m23 = pos.z
             };
         }
 
-        public Vector3 MultiplyPoint(Vector3 v)
-        {
-            float w = m30 * v.x + m31 * v.y + m32 * v.z + m33;
-            return new Vector3(m00 * v.x + m01 * v.y + m02 * v.z + m03, m10 * v.x + m11 * v.y + m12 * v.z + m13, m20 * v.x + m21 * v.y + m22 * v.z + m23) / (w == 0f ? 1f : w);
-        }
+        public Vector3 MultiplyPoint(Vector3 v) =>
+            new Vector3(m00 * v.x + m01 * v.y + m02 * v.z + m03, m10 * v.x + m11 * v.y + m12 * v.z + m13, m20 * v.x + m21 * v.y + m22 * v.z + m23);
     }
 
     public struct Color
@@ -146,18 +128,11 @@ namespace UnityEngine
     {
         public float x, y, width, height;
         public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-        public float xMin => x;
-        public float yMin => y;
-        public float xMax => x + width;
-        public float yMax => y + height;
         public Vector2 size => new Vector2(width, height);
-        public bool Contains(Vector2 p) => p.x >= xMin && p.x < xMax && p.y >= yMin && p.y < yMax;
+        public bool Contains(Vector2 p) => p.x >= x && p.x < x + width && p.y >= y && p.y < y + height;
     }
 
-    public class RectOffset
-    {
-        public int left, right, top, bottom;
-    }
+    public class RectOffset { }
 
     public struct Bounds
     {

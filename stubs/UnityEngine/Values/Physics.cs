@@ -6,7 +6,7 @@ using System.Linq;
 namespace UnityEngine
 {
     public class Collider : Component { }
-    public class Collider2D : Behaviour { }
+    public class Collider2D : Component { }
     public class Rigidbody : Component { }
     public class Rigidbody2D : Component { }
 
@@ -23,27 +23,27 @@ namespace UnityEngine
 
     public class Collision
     {
-        public Vector3 relativeVelocity { get; set; }
-        public Vector3 impulse { get; set; }
-        public Rigidbody rigidbody { get; set; }
-        public Collider collider { get; set; }
+        public Vector3 relativeVelocity { get; }
+        public Vector3 impulse { get; }
+        public Rigidbody rigidbody { get; }
+        public Collider collider { get; }
         public Transform transform => collider?.transform;
         public GameObject gameObject => collider?.gameObject;
-        public ContactPoint[] contacts { get; set; } = new ContactPoint[0];
+        public ContactPoint[] contacts { get; } = new ContactPoint[0];
         public IEnumerator GetEnumerator() => contacts.GetEnumerator();
     }
 
     public class Collision2D
     {
-        public Collider2D collider { get; set; }
-        public Collider2D otherCollider { get; set; }
-        public Rigidbody2D rigidbody { get; set; }
-        public Rigidbody2D otherRigidbody { get; set; }
+        public Collider2D collider { get; }
+        public Collider2D otherCollider { get; }
+        public Rigidbody2D rigidbody { get; }
+        public Rigidbody2D otherRigidbody { get; }
         public Transform transform => collider?.transform;
         public GameObject gameObject => collider?.gameObject;
-        public ContactPoint2D[] contacts { get; set; } = new ContactPoint2D[0];
-        public Vector2 relativeVelocity { get; set; }
-        public bool enabled { get; set; } = true;
+        public ContactPoint2D[] contacts { get; } = new ContactPoint2D[0];
+        public Vector2 relativeVelocity { get; }
+        public bool enabled { get; } = true;
         public int GetContacts(ContactPoint2D[] into)
         {
             int n = Math.Min(into.Length, contacts.Length);

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+    public enum TextAnchor { MiddleCenter = 4 }
 
     public class Mesh : Object
     {
@@ -82,7 +82,6 @@ namespace UnityEngine
     public class SpriteRenderer : Renderer
     {
         public Sprite sprite { get; set; }
-        public Color color { get; set; } = Color.white;
         // A sprite is sprite.pixelsPerUnit pixels to one world unit.
         public override Bounds bounds
         {
@@ -101,13 +100,11 @@ namespace UnityEngine
     {
         Vector3[] positions = new Vector3[0];
         public float startWidth { get; set; }
-        public float endWidth { get; set; }
         public Color startColor { get; set; } = Color.white;
-        public Color endColor { get; set; } = Color.white;
         public int positionCount => positions.Length;
         public Vector3 GetPosition(int index) => positions[index];
-        public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
-        public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
+        public void SetWidth(float start, float end) => startWidth = start;
+        public void SetColors(Color start, Color end) => startColor = start;
         public void SetVertexCount(int count) => Array.Resize(ref positions, count);
         public void SetPositions(Vector3[] points) => positions = (Vector3[])points.Clone();
     }
@@ -212,14 +209,12 @@ namespace UnityEngine
             new Sprite { texture = texture, rect = rect, pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height), name = texture?.name };
     }
 
-    // A plain orthographic camera: orthographicSize world units from the centre to the top of the screen.
-    public class Camera : Behaviour
+    // A plain orthographic camera: 5 world units from the centre to the top of the screen.
+    public class Camera : Component
     {
         public delegate void CameraCallback(Camera cam);
 
-        public float orthographicSize { get; set; } = 5f;
-
-        float PixelsPerUnit => Screen.height / (2f * orthographicSize);
+        float PixelsPerUnit => Screen.height / 10f;
         public Vector3 WorldToScreenPoint(Vector3 p)
         {
             Vector3 c = transform.position;
@@ -234,7 +229,6 @@ namespace UnityEngine
 
     public static class GL
     {
-        public const int LINES = 1;
         public static void Clear(bool clearDepth, bool clearColor, Color backgroundColor) { }
         public static void PushMatrix() { }
         public static void PopMatrix() { }
@@ -245,7 +239,7 @@ namespace UnityEngine
         public static void Vertex3(float x, float y, float z) { }
     }
 
-    public class Animation : Behaviour
+    public class Animation : Component
     {
         string playing;
         public void CrossFade(string animation) => playing = animation;
