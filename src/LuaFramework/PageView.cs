@@ -29,7 +29,7 @@ namespace LuaFramework
 
         public void AddGameObject(GameObject obj)
         {
-            obj.transform.SetParent(base.transform);
+            obj.transform.SetParent(this.content.transform);
             return;
         }
 
@@ -143,7 +143,7 @@ namespace LuaFramework
                     RectTransform transform2 = this.content.transform.GetChild(num8).gameObject.GetComponent<RectTransform>();
                     float num9 = transform2.anchoredPosition.x;
                     float num10 = num9 - num4;
-                    if (num6 == 0f)
+                    if (num8 == 0)
                     {
                         nearest = num8;
                         num6 = num10;

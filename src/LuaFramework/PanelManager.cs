@@ -23,7 +23,7 @@ namespace LuaFramework {
             GameObject go = ResManager.LoadAsset<GameObject>(name, panelName);
             // Returns early when a child with this name already exists or the prefab is missing.
             // The callback runs only for a newly created instance.
-            if (Parent.Find(name) != null || go == null) return;
+            if (Parent.Find(panelName) != null || go == null) return;
             GameObject instance = Instantiate(go);
             instance.name = panelName;
             instance.layer = LayerMask.NameToLayer("Default");

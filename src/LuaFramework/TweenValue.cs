@@ -51,6 +51,7 @@ namespace LuaFramework
             this.time = time;
             this.callBack = fuc;
             this.isOver = false;
+            this.startTime = default(DateTime);
             return;
         }
 
@@ -103,19 +104,19 @@ namespace LuaFramework
             num3 = 0f;
             num5 = 0f;
             num6 = 0f;
-            // Progress now runs from 0 to 1. A zero a means linear interpolation.
-            num2 = (float) (num2 / this.time);
+            // A zero a means linear interpolation; otherwise setA's start + v·t + a·t²/2, with t in
+            // seconds.
             if (this.a == 0f)
             {
-                num3 = (float) ((this.endValue1 - this.value1) * num2);
-                num5 = (float) ((this.endValue2 - this.value2) * num2);
-                num6 = (float) ((this.endValue3 - this.value3) * num2);
+                num3 = this.value1 + (float) ((this.endValue1 - this.value1) * num2 / this.time);
+                num5 = this.value2 + (float) ((this.endValue2 - this.value2) * num2 / this.time);
+                num6 = this.value3 + (float) ((this.endValue3 - this.value3) * num2 / this.time);
             }
             else
             {
-                num3 = ((this.v1 * num2) + (((this.a * num2) * num2) / 2f)) - this.value1;
-                num5 = ((this.v2 * num2) + (((this.a * num2) * num2) / 2f)) - this.value2;
-                num6 = ((this.v3 * num2) + (((this.a * num2) * num2) / 2f)) - this.value3;
+                num3 = ((this.v1 * num2) + (((this.a * num2) * num2) / 2f)) + this.value1;
+                num5 = ((this.v2 * num2) + (((this.a * num2) * num2) / 2f)) + this.value2;
+                num6 = ((this.v3 * num2) + (((this.a * num2) * num2) / 2f)) + this.value3;
             }
             // Steps are differences from the previous report.
             float num7 = num3 - this.lastValue1;
@@ -164,7 +165,7 @@ namespace LuaFramework
             }
         }
 
-        private void onDestory()
+        private void OnDestroy()
         {
             if (this.callBack != null)
             {

@@ -273,11 +273,12 @@ public class ComponentTests
                 var e = new PointerEventData(EventSystem.current) { position = new Vector2(500, 0) };
                 pv.OnBeginDrag(e);
                 e.position = new Vector2(500 + dx, 0);
+                pv.OnDrag(e);
                 pv.OnEndDrag(e);
             }
             Drag(-100);
             TestEnv.Frames(1);
-            Assert.Equal(-30f, content.anchoredPosition.x, 3);
+            Assert.Equal(-120f, content.anchoredPosition.x, 3);
             TestEnv.Frames(200);
             Assert.Equal(-300f, content.anchoredPosition.x, 1);
             Drag(20);
@@ -296,6 +297,21 @@ public class ComponentTests
             TestEnv.Frames(200);
             Assert.Equal(1, pages.Last());
             Assert.Equal(-300f, content.anchoredPosition.x, 1);
+            content.anchoredPosition = new Vector2(-5, 0);
+            Drag(5);
+            TestEnv.Frames(200);
+            Assert.Equal(0, pages.Last());
+            Drag(-170);
+            TestEnv.Frames(200);
+            Assert.Equal(1, pages.Last());
+            Assert.Equal(-300f, content.anchoredPosition.x, 1);
+
+            GameObject added = new GameObject("p3");
+            added.AddComponent<RectTransform>();
+            ((LuaFunction)program.Run("return function(pv, page) pv:AddGameObject(page) pv:ReLoadData() end")[0]).Call(pv, added);
+            Assert.Same(content, added.transform.parent);
+            Assert.Equal(new Vector2(1200, 200), content.sizeDelta);
+            Assert.Equal(1050f, added.transform.localPosition.x);
         }
         finally { UnityEngine.Object.DestroyImmediate(go); }
     }
@@ -308,19 +324,31 @@ public class ComponentTests
         {
             TweenValue tw = go.AddComponent<TweenValue>();
             LuaFunction f = (LuaFunction)program.Run("ctTween = {} return function(...) ctTween[#ctTween + 1] = {...} end")[0];
-            tw.StartTween(0, 0, 0, 10, 20, -5, 0.3f, f);
+            tw.StartTween(10, 0, 0, 30, 20, -5, 0.3f, f);
             var changes = new List<float>();
             tw.onChange += (a, b, c, da, db, dc) => changes.Add(a);
             Assert.True(TestEnv.RunUntil(() => tw.isOver, 5));
             TestEnv.Frames(3);
             double n = Convert.ToDouble(program.Run("return #ctTween")[0]);
             object[] last = program.Run("return table.unpack(ctTween[#ctTween])");
-            Assert.Equal(new[] { 10.0, 20, -5 }, last.Take(3).Select(Convert.ToDouble));
+            Assert.Equal(new[] { 30.0, 20, -5 }, last.Take(3).Select(Convert.ToDouble));
             Assert.Equal(n - 1, changes.Count);
-            Assert.True(changes.Count > 0 && changes.All(v => v > 0 && v < 10));
+            Assert.True(changes.Count > 0 && changes.All(v => v > 10 && v < 30));
             Assert.Equal(changes.OrderBy(v => v), changes);
             double[] sums = program.Run("local s = {0, 0, 0} for _, r in ipairs(ctTween) do for i = 1, 3 do s[i] = s[i] + r[i + 3] end end return s[1], s[2], s[3]").Select(Convert.ToDouble).ToArray();
-            Assert.Equal(new[] { 10.0, 20, -5 }, sums.Select(s => Math.Round(s, 3)));
+            Assert.Equal(new[] { 20.0, 20, -5 }, sums.Select(s => Math.Round(s, 3)));
+
+            changes.Clear();
+            tw.StartTween(10, 0, 0, 20, 0, 0, 0.3f, f);
+            tw.setA(100);
+            TestEnv.Frames(1);
+            Assert.False(tw.isOver);
+            Assert.True(TestEnv.RunUntil(() => tw.isOver, 5));
+            Assert.True(changes.Count > 0 && changes.All(v => v >= 10 && v < 20));
+            Assert.Equal(changes.OrderBy(v => v), changes);
+            Assert.Equal(20.0, program.Run("return ctTween[#ctTween][1]")[0]);
+            UnityEngine.Object.DestroyImmediate(go);
+            Assert.Throws<LuaException>(() => f.Call());
         }
         finally { UnityEngine.Object.DestroyImmediate(go); program.Run("ctTween = nil"); }
     }

@@ -102,7 +102,11 @@ public class LuaTests
         try
         {
             Assert.Equal("LuaTestPanel", panel.name);
-            Assert.Same(GameObject.FindWithTag("GuiCamera").transform, panel.transform.parent);
+            Transform gui = GameObject.FindWithTag("GuiCamera").transform;
+            Assert.Same(gui, panel.transform.parent);
+            program.Run("LuaFramework.LuaHelper.GetPanelManager():CreatePanel('LuaTest', function(go) panel = nil end)");
+            Assert.Same(panel, program.Run("return panel")[0]);
+            Assert.Single(Enumerable.Range(0, gui.childCount), i => gui.GetChild(i).name == "LuaTestPanel");
             TestEnv.Frames(2);
             GameObject button = panel.transform.Find("Button").gameObject;
             LuaFunction hook = (LuaFunction)program.Run(@"clicked = {}
@@ -184,21 +188,19 @@ public class LuaTests
     [Fact]
     public void LuaAddsPageViewAndPingComponents()
     {
-        GameObject pages = new GameObject("pages"), pings = new GameObject("pings"), page = new GameObject("page");
+        GameObject pages = new GameObject("pages"), pings = new GameObject("pings");
         try
         {
-            object[] r = Call(@"local pages, pings, page = ...
+            object[] r = Call(@"local pages, pings = ...
                 local pv = pages:AddComponent(typeof(LuaFramework.PageView))
-                pv:AddGameObject(page)
                 local p = pings:AddComponent(typeof(LuaFramework.TeldarexPing))
                 p.pingResult = function(ms) pingMs = ms end
                 p:StartPing('127.0.0.1')
                 local s = pings:AddComponent(typeof(LuaFramework.TeldarexPingSearch))
                 s.pingResult = function(i, ms) searched = {i, ms} end
                 s:StartPing({'127.0.0.1'}, 2, 3)
-                return pv.kind, p.address", pages, pings, page);
+                return pv.kind, p.address", pages, pings);
             Assert.Equal(new object[] { 2.0, "127.0.0.1" }, r);
-            Assert.Same(pages.transform, page.transform.parent);
             UnityEngine.Object.DestroyImmediate(pages);
             Assert.True(TestEnv.RunUntil(() => program.Run("return pingMs ~= nil and searched ~= nil")[0] is true, 10));
             r = program.Run("return pingMs, searched[1], searched[2]");

@@ -87,9 +87,18 @@ namespace UnityEngine.UI
 
     public class ScrollRect : UIBehaviour
     {
+        Vector2 pointerStart, contentStart;
         public RectTransform content { get; set; }
-        public virtual void OnBeginDrag(PointerEventData eventData) { }
-        public virtual void OnDrag(PointerEventData eventData) { }
+        // A drag moves the content horizontally with the pointer.
+        public virtual void OnBeginDrag(PointerEventData eventData)
+        {
+            pointerStart = eventData.position;
+            contentStart = content.anchoredPosition;
+        }
+        public virtual void OnDrag(PointerEventData eventData)
+        {
+            content.anchoredPosition = new Vector2(contentStart.x + eventData.position.x - pointerStart.x, contentStart.y);
+        }
         public virtual void OnEndDrag(PointerEventData eventData) { }
     }
 }
