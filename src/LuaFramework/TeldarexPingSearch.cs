@@ -78,24 +78,25 @@ namespace LuaFramework
                     // average.
                     ping2.DestroyPing();
                 }
-                // An address with no finished ping gets no average.
+                // An address with no finished ping gets no average. Each average keeps its
+                // address's index.
                 if (num5 > 0)
                 {
                     int num7 = num4 / num5;
-                    list2.Add(num7);
+                    list2.Add(new int[] { num3, num7 });
                 }
             }
             int num8 = 0;
             int num9 = -1;
             for (int num10 = 0; num10 < list2.Count; num10++)
             {
-                int value = (int) list2[num10];
+                int value = ((int[]) list2[num10])[1];
                 // The strict comparison keeps the first of equal lowest values, so averages 80,
                 // 45, 45 give index 1 and ms 45.
                 if ((num9 == -1) || (num9 > value))
                 {
                     num9 = value;
-                    num8 = num10;
+                    num8 = ((int[]) list2[num10])[0];
                 }
             }
             if (this.pingResult != null)

@@ -438,8 +438,8 @@ public class ComponentTests
             ping.pingResult = (LuaFunction)program.Run("ctPings = {} return function(ms) ctPings[#ctPings + 1] = ms end")[0];
             EngineLoop.RunFrame(5f);
             Assert.Equal(0.0, Convert.ToDouble(program.Run("return #ctPings")[0]));
-            ping.StartPing("127.0.0.1");
-            EngineLoop.RunFrame(5f);
+            ping.StartPing("10.255.255.1");
+            Assert.True(TestEnv.RunUntil(() => Convert.ToDouble(program.Run("return #ctPings")[0]) > 0, 10));
             Assert.Equal("999", program.Run("return ctPings[1]")[0]);
             TestEnv.Frames(19, 0.1f);
             Assert.Equal(1.0, Convert.ToDouble(program.Run("return #ctPings")[0]));
@@ -468,6 +468,16 @@ public class ComponentTests
             TestEnv.Frames(2);
             Assert.Equal((0, -1), results.Last());
             Assert.Equal(2, results.Count);
+
+            foreach (string[] addresses in new[] { new[] { "127.0.0.1", "10.255.255.1" }, new[] { "10.255.255.1", "127.0.0.1" } })
+            {
+                TeldarexPingSearch search2 = go.AddComponent<TeldarexPingSearch>();
+                search2.pingResult = (i, ms) => results.Add((i, ms));
+                search2.StartPing(addresses, 2, 2);
+            }
+            Assert.True(TestEnv.RunUntil(() => results.Count == 4, 10));
+            Assert.Equal(new[] { 0, 1 }, results.Skip(2).Select(r => r.Item1));
+            Assert.All(results.Skip(2), r => Assert.InRange(r.Item2, 0, 2000));
         }
         finally { UnityEngine.Object.DestroyImmediate(go); }
     }

@@ -65,8 +65,9 @@ namespace UnityEngine
             });
         }
 
-        public bool isDone => reply.IsCompleted;
-        public int time => reply.IsCompletedSuccessfully ? reply.Result : -1;
+        // A ping without a reply never finishes; a non-loopback address is never pinged.
+        public bool isDone => reply.IsCompletedSuccessfully && reply.Result >= 0;
+        public int time => isDone ? reply.Result : -1;
         public void DestroyPing() { }
     }
 }
