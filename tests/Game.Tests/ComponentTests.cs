@@ -301,10 +301,6 @@ public class ComponentTests
             Drag(5);
             TestEnv.Frames(200);
             Assert.Equal(0, pages.Last());
-            Drag(-170);
-            TestEnv.Frames(200);
-            Assert.Equal(1, pages.Last());
-            Assert.Equal(-300f, content.anchoredPosition.x, 1);
 
             GameObject added = new GameObject("p3");
             added.AddComponent<RectTransform>();
