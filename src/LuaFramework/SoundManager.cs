@@ -124,6 +124,7 @@ namespace LuaFramework
             if (clip == null)
             {
                 Debug.Log("play sound "+name+" null ");
+                return;
             }
 
             Play(clip, position);
@@ -139,6 +140,7 @@ namespace LuaFramework
             if (clip == null)
             {
                 Debug.Log("play sound " + name + " null ");
+                return;
             }
             audio.PlayOneShot(clip, volumeScale);
         }

@@ -19,6 +19,7 @@ namespace LuaFramework
         private SpriteRenderer render;
         private int fps;
         private ArrayList textures = new ArrayList();
+        private Hashtable sprites = new Hashtable();
         private Coroutine animationCoroutine;
 
         public SpriteAnimation()
@@ -57,7 +58,8 @@ namespace LuaFramework
                 }
                 Texture2D texture2d = (Texture2D) this.textures[this.index];
                 Vector2 pivot = new Vector2(0.5f, 0.5f);
-                Sprite sp = Sprite.Create(texture2d, new Rect(0f, 0f, texture2d.width, texture2d.height), pivot);
+                Sprite sp = (this.sprites[texture2d] as Sprite) ?? Sprite.Create(texture2d, new Rect(0f, 0f, texture2d.width, texture2d.height), pivot);
+                this.sprites[texture2d] = sp;
                 this.render.sprite = sp;
                 // Each frame lasts 1/fps seconds, so 12 fps gives about 0.083 s per frame.
                 yield return new WaitForSeconds(1f / this.fps);
@@ -82,6 +84,8 @@ namespace LuaFramework
             this.render = base.GetComponent<SpriteRenderer>();
             // Frame names are the path plus a four-digit number from 0001, such as "walk0001.png".
             // Loading stops at the first missing number.
+            this.stop();
+            this.textures.Clear();
             for (int num = 1; num < 100; num++)
             {
                 string str = string.Format(this.param_path + "{0:D4}.png", num);
@@ -100,6 +104,7 @@ namespace LuaFramework
                 }
                 this.textures.Add(texture);
             }
+            this.animationCoroutine = base.StartCoroutine(this.AnimationUpdate());
         }
 
         public void stop()

@@ -98,6 +98,10 @@ namespace LuaFramework
                 {
                     this.callBack.Call(new object[] { this.endValue1, this.endValue2, this.endValue3, num3, num5, num6 });
                 }
+                if (this.fo != null)
+                {
+                    this.fo(this.endValue1, this.endValue2, this.endValue3, num3, num5, num6);
+                }
                 this.isOver = true;
                 return;
             }

@@ -161,6 +161,8 @@ public class ComponentTests
             Assert.True(audio.isPlaying && audio.loop);
             Assert.Equal("bg", audio.clip.name);
             sm.SetCanPlayEffect(true);
+            sm.PlayEffect("ctsound/none.mp3", 1f);
+            sm.PlayEffect("ctsound/none.mp3", Vector3.zero);
             sm.PlayEffect("ctsound/hit.mp3", 1f);
             sm.PlayEffect("ctsound/hit.mp3", Vector3.zero);
             Assert.Equal(new[] { "bg", "hit", "hit" }, AudioSource.played.Skip(before).Select(c => c.name));
@@ -328,8 +330,9 @@ public class ComponentTests
             double n = Convert.ToDouble(program.Run("return #ctTween")[0]);
             object[] last = program.Run("return table.unpack(ctTween[#ctTween])");
             Assert.Equal(new[] { 30.0, 20, -5 }, last.Take(3).Select(Convert.ToDouble));
-            Assert.Equal(n - 1, changes.Count);
-            Assert.True(changes.Count > 0 && changes.All(v => v > 10 && v < 30));
+            Assert.Equal(n, changes.Count);
+            Assert.Equal(30f, changes.Last());
+            Assert.True(changes.All(v => v > 10 && v <= 30));
             Assert.Equal(changes.OrderBy(v => v), changes);
             double[] sums = program.Run("local s = {0, 0, 0} for _, r in ipairs(ctTween) do for i = 1, 3 do s[i] = s[i] + r[i + 3] end end return s[1], s[2], s[3]").Select(Convert.ToDouble).ToArray();
             Assert.Equal(new[] { 20.0, 20, -5 }, sums.Select(s => Math.Round(s, 3)));
@@ -340,7 +343,7 @@ public class ComponentTests
             TestEnv.Frames(1);
             Assert.False(tw.isOver);
             Assert.True(TestEnv.RunUntil(() => tw.isOver, 5));
-            Assert.True(changes.Count > 0 && changes.All(v => v >= 10 && v < 20));
+            Assert.True(changes.Count > 1 && changes.All(v => v >= 10 && v <= 20));
             Assert.Equal(changes.OrderBy(v => v), changes);
             Assert.Equal(20.0, program.Run("return ctTween[#ctTween][1]")[0]);
             UnityEngine.Object.DestroyImmediate(go);
@@ -358,14 +361,20 @@ public class ComponentTests
         try
         {
             SpriteRenderer r = go.GetComponent<SpriteRenderer>();
-            var shown = new List<int>();
-            for (int i = 0; i < 40; i++)
+            List<int> Watch()
             {
-                int w = (int)(r.sprite?.rect.width ?? 0);
-                if (w > 0 && (shown.Count == 0 || w != shown.Last())) shown.Add(w);
-                EngineLoop.RunFrame(0.05f);
+                var shown = new List<int>();
+                for (int i = 0; i < 40; i++)
+                {
+                    int w = (int)(r.sprite?.rect.width ?? 0);
+                    if (w > 0 && (shown.Count == 0 || w != shown.Last())) shown.Add(w);
+                    EngineLoop.RunFrame(0.05f);
+                }
+                return shown;
             }
-            Assert.Equal(new[] { 1, 2, 3, 1, 2, 3 }, shown);
+            Assert.Equal(new[] { 1, 2, 3, 1, 2, 3 }, Watch());
+            go.GetComponent<SpriteAnimation>().playAnimaTion();
+            Assert.Equal(new[] { 1, 2, 3, 1, 2, 3 }, Watch());
             Assert.Null(none.GetComponent<SpriteRenderer>().sprite);
         }
         finally { UnityEngine.Object.DestroyImmediate(go); UnityEngine.Object.DestroyImmediate(none); Unbundle("ctanim"); }
