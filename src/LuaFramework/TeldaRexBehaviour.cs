@@ -18,8 +18,8 @@ namespace LuaFramework
 	public class TeldaRexBehaviour : View
 	{
 		/// <summary>
-		/// Shared by every instance. Keys are unique, so registering the same button twice throws
-		/// in Dictionary.Add.
+		/// Shared by every instance. Registering a button again disposes of its earlier function
+		/// and listeners.
 		/// </summary>
 		private static Dictionary<GameObject, LuaFunction> buttons = new Dictionary<GameObject, LuaFunction>();
 
@@ -205,7 +205,8 @@ namespace LuaFramework
 				return;
 			}
 			// The function is stored so that RemoveClick or ClearClick can dispose of it later.
-			// Disposing does not remove the Button listener.
+			// RemoveClick also removes the Button listeners.
+			TeldaRexBehaviour.RemoveClick(go);
 			TeldaRexBehaviour.buttons.Add(go, luafunc);
 			go.GetComponent<Button>().onClick.AddListener(delegate()
 			{
@@ -255,8 +256,7 @@ namespace LuaFramework
 		}
 
 		/// <summary>
-		/// Disposes of the stored function and forgets it. The onClick listener stays attached, so
-		/// a later click calls a disposed function.
+		/// Disposes of the stored function, forgets it and removes the onClick listeners.
 		/// </summary>
 		public static void RemoveClick(GameObject go)
 		{
@@ -270,23 +270,27 @@ namespace LuaFramework
 				luaFunction.Dispose();
 				luaFunction = null;
 				TeldaRexBehaviour.buttons.Remove(go);
+				go.GetComponent<Button>().onClick.RemoveAllListeners();
 			}
 		}
 
 		/// <summary>
-		/// Clears the static registry for every object, not only this one. OnDestroy calls it, so
-		/// destroying any instance drops all registered clicks.
+		/// Disposes of the functions registered for this object, its children and destroyed
+		/// objects. OnDestroy calls it; clicks registered elsewhere stay.
 		/// </summary>
 		public void ClearClick()
 		{
-			foreach (KeyValuePair<GameObject, LuaFunction> keyValuePair in TeldaRexBehaviour.buttons)
+			foreach (KeyValuePair<GameObject, LuaFunction> keyValuePair in TeldaRexBehaviour.buttons.ToList())
 			{
-				if (keyValuePair.Value != null)
+				if (keyValuePair.Key == null || keyValuePair.Key.transform.IsChildOf(base.transform))
 				{
-					keyValuePair.Value.Dispose();
+					if (keyValuePair.Value != null)
+					{
+						keyValuePair.Value.Dispose();
+					}
+					TeldaRexBehaviour.buttons.Remove(keyValuePair.Key);
 				}
 			}
-			TeldaRexBehaviour.buttons.Clear();
 		}
 
 		public static void OnInputFieldEditEnd(GameObject obj, LuaFunction luafunc)

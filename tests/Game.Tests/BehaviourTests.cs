@@ -74,7 +74,10 @@ public class BehaviourTests
         TeldaRexBehaviour.AddClick(btn, null);
         TestEnv.Click(btn);
         Assert.Same(btn, Get("btArgs[1]"));
-        Assert.Throws<ArgumentException>(() => TeldaRexBehaviour.AddClick(btn, Fn("")));
+        TeldaRexBehaviour.AddClick(btn, Fn("btArgs = {'again', ...}"));
+        TestEnv.Click(btn);
+        Assert.Equal("again", Get("btArgs[1]"));
+        Assert.Throws<LuaException>(() => click.Call());
         TeldaRexBehaviour.RemoveClick(btn);
         TeldaRexBehaviour.AddClick(btn, Fn(""));
 
@@ -106,8 +109,15 @@ public class BehaviourTests
         EngineLoop.SendApplicationFocus(true);
         Assert.Equal(false, Get("btPause"));
         Assert.Equal(true, Get("btFocus"));
+        TeldaRexBehaviour.AddClick(btn, Fn("btKept = true"));
         UnityEngine.Object.DestroyImmediate(app.GetComponent<TeldaRexBehaviour>());
-        TeldaRexBehaviour.AddClick(btn, Fn(""));
+        TestEnv.Click(btn);
+        Assert.Equal(true, Get("btKept"));
+        GameObject child = New("btChild", app);
+        child.AddComponent<Button>();
+        TeldaRexBehaviour.AddClick(child, click = Fn(""));
+        UnityEngine.Object.DestroyImmediate(app);
+        Assert.Throws<LuaException>(() => click.Call());
         TeldaRexBehaviour.RemoveClick(btn);
         Clean();
     }

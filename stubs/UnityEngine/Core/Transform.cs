@@ -16,6 +16,7 @@ namespace UnityEngine
         internal Transform root => parentT == null ? this : parentT.root;
         public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
+        public bool IsChildOf(Transform p) => this == p || parentT != null && parentT.IsChildOf(p);
 
         public void SetParent(Transform p) => SetParent(p, true);
         public void SetParent(Transform p, bool worldPositionStays)
