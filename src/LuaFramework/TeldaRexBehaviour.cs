@@ -923,9 +923,7 @@ namespace LuaFramework
 					SkeletonAnimation animation = obj.GetComponent<SkeletonAnimation>();
 					if (animation != null)
 					{
-						// There is no null check on GetCurrent(0) here. An empty track throws, and
-						// the catch logs it.
-						if (animation.AnimationState.GetCurrent(0).animation.name == animationName1)
+						if (animation.AnimationState.GetCurrent(0) != null && animation.AnimationState.GetCurrent(0).animation.name == animationName1)
 						{
 							return;
 						}

@@ -333,6 +333,10 @@ public class BehaviourTests
         Assert.Equal(("jump", 2f), (Current(animation), animation.timeScale));
         TeldaRexBehaviour.SetSpineSkeletonSkin(animation.gameObject, "gold");
         Assert.Equal("gold", animation.Skeleton.skin.name);
+        SkeletonAnimation fresh = New().AddComponent<SkeletonAnimation>();
+        TeldaRexBehaviour.SetGameObjectSpineSkeleton(fresh.gameObject, "bts/hero.txt", "none", false, 1);
+        TeldaRexBehaviour.SetSpineSkeletonAnimationWithEndingAnimation(fresh.gameObject, "jump", "idle", true);
+        Assert.Equal("jump", Current(fresh));
         Clean();
     }
 
