@@ -369,8 +369,7 @@ namespace LuaFramework
 		/// <summary>
 		/// Destroys every root-level object except EventSystem, GameManager, Camera and GuiCamera.
 		/// Only the direct children of Canvas are cleared, except GuiCamera, so the Canvas itself
-		/// survives. FindObjectsOfType also returns children, so any non-root object not named on
-		/// that list is destroyed too.
+		/// survives. FindObjectsOfType also returns children, which are skipped.
 		/// </summary>
 		[NoToLua]
 		public static void RemoveAllGameObject()
@@ -380,7 +379,7 @@ namespace LuaFramework
 			{
 				string name = allObjects[i].name;
 				// Exact, case-sensitive name matches only.
-				if (!(name == "EventSystem") && !(name == "GameManager") && !(name == "Camera"))
+				if (allObjects[i].transform.parent == null && !(name == "EventSystem") && !(name == "GameManager") && !(name == "Camera"))
 				{
 					if (name == "Canvas")
 					{

@@ -202,10 +202,13 @@ public class BehaviourTests
         Assert.Equal(new Vector3(1, 1, 0), lowGo.transform.position);
 
         New("btPanel", GameObject.Find("Canvas"));
+        GameObject kept = New("btKept", GameObject.Find("GameManager"));
         TeldaRexBehaviour.RemoveAllGameObject();
         TestEnv.Frames(1);
         Assert.True(root == null && clone == null && now == null && GameObject.Find("btPanel") == null);
         foreach (string name in new[] { "EventSystem", "GameManager", "Camera", "Canvas", "GuiCamera" }) Assert.NotNull(GameObject.Find(name));
+        Assert.True(kept != null);
+        Clean();
     }
 
     [Fact]
