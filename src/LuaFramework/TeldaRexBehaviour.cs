@@ -562,13 +562,17 @@ namespace LuaFramework
 				return null;
 			}
 			string relativeFilePath = TeldaRexBehaviour.getImageFilePathRelative(md5Str);
-			// The WWW request is not yielded, so whether the texture is ready depends on the
-			// request finishing immediately for local files. Textures loaded from disk are not
-			// added to the in-memory list.
+			// The WWW request cannot be yielded here, so it is waited for. Textures loaded from
+			// disk are added to the in-memory list.
 			WWW www = new WWW(relativeFilePath);
+			while (!www.isDone && www.error == null)
+			{
+				System.Threading.Thread.Sleep(10);
+			}
 			if (www != null && www.error == null)
 			{
 				Texture2D texture = www.texture;
+				TeldaRexBehaviour.AddImageToCache(texture, md5Str);
 				return texture;
 			}
 			return null;
