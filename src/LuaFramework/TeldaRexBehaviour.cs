@@ -1283,18 +1283,17 @@ namespace LuaFramework
 		}
 
 		/// <summary>
-		/// Angle of the line in degrees, 0 to 360, where dy &lt; 0 adds 180. Uses 3.14 rather than
-		/// Math.PI, so the result is off by about 0.05 percent. dx = 0 yields +/-90 through Atan of
-		/// infinity, and dx = dy = 0 yields NaN.
+		/// Angle of the line in degrees, 0 to 360, where dy &lt; 0, or dy = 0 with dx &lt; 0, adds
+		/// 180. dx = 0 yields +/-90 through Atan of infinity, and dx = dy = 0 yields NaN.
 		/// </summary>
 		[NoToLua]
 		public static float getDegreeByLine(float x1, float y1, float x2, float y2)
 		{
 			float dy = y2 - y1;
 			float dx = x2 - x1;
-			float degree = (float)(Math.Atan((double)(dy / dx)) * 180.0 / 3.14);
+			float degree = (float)(Math.Atan((double)(dy / dx)) * 180.0 / Math.PI);
 			degree = (degree + 360f) % 180f;
-			if (dy < 0f)
+			if (dy < 0f || (dy == 0f && dx < 0f))
 			{
 				degree += 180f;
 			}
