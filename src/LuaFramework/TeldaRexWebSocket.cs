@@ -94,7 +94,10 @@ public class TeldaRexWebSocket : MonoBehaviour {
     IEnumerator reConnectCor() {
         yield return new WaitForSeconds(1);
         isReconnecting = false;
-        websocket.Close();
+        if (websocket.State != WebSocketState.Closed)
+        {
+            websocket.Close();
+        }
         websocket.Dispose();
         Debug.Log("wesocket reconnect");
         Start();
@@ -137,7 +140,10 @@ public class TeldaRexWebSocket : MonoBehaviour {
             {
                 onClose();
             }
-            
+            if (autoReconnect && !closeByUser)
+            {
+                reConnect();
+            }
         }
             lock (messageList)
             {

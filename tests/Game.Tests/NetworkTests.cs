@@ -147,6 +147,23 @@ public class NetworkTests
             server.Kill();
             Assert.True(TestEnv.RunUntil(() => got.Count == 3, 5));
             Assert.Equal(new[] { "open", "hello", "close" }, got);
+
+            got.Clear();
+            server = TestEnv.Start("WebSocketServer", port.ToString());
+            TeldaRexWebSocket again = go.AddComponent<TeldaRexWebSocket>();
+            again.setServerAddress("ws://localhost:" + port, true);
+            again.onOpen = () => got.Add("open");
+            again.onClose = () => got.Add("close");
+            again.onError = () => got.Add("error");
+            again.messageReceive = m => got.Add(m);
+            Assert.True(TestEnv.RunUntil(() => got.Count == 1, 5));
+            server.Kill();
+            Assert.True(TestEnv.RunUntil(() => got.Count == 4, 5), string.Join(",", got));
+            server = TestEnv.Start("WebSocketServer", port.ToString());
+            Assert.True(TestEnv.RunUntil(() => got[got.Count - 1] == "open", 5), string.Join(",", got));
+            again.sendMessage("back");
+            Assert.True(TestEnv.RunUntil(() => got[got.Count - 1] == "back", 5), string.Join(",", got));
+            Assert.Equal(new[] { "open", "close", "error", "close" }, got.GetRange(0, 4));
         }
         finally
         {
