@@ -26,8 +26,8 @@ namespace LuaFramework {
         private static JSONObject[] dataDesArray=new JSONObject[0];
 
         /// <summary>
-        /// Holds the Lua tables created while decoding the current frame. Update clears it before
-        /// each decode pass, and disposeTable disposes what remains.
+        /// Holds the Lua tables created while decoding the current frame. Update hands it to
+        /// disposeTable before each decode pass and starts a new list.
         /// </summary>
         List<LuaTable> tableList = new List<LuaTable>(); 
 
@@ -148,8 +148,8 @@ namespace LuaFramework {
 
 
 
-            // This only drops the previous frame's tables from the list; it does not dispose them.
-            tableList.Clear(); 
+            StartCoroutine(disposeTable(tableList));
+            tableList = new List<LuaTable>(); 
             if (sEvents.Count > 0) {//需要通知lua
                 while (sEvents.Count > 0) {
                     KeyValuePair<int, object> _event = sEvents.Dequeue();
@@ -340,10 +340,13 @@ namespace LuaFramework {
 
                          
                         // With an empty pname the array gets no key. Instead the parent table
-                        // object takes over the array table's Lua reference.
+                        // object takes over the array table's Lua reference and hands its own to the
+                        // array table object, so each reference is disposed once.
                         if (pname.Equals(string.Empty))
                         {
+                            int reference = table.GetReference();
                             table.SetReference(subTable.GetReference());
+                            subTable.SetReference(reference);
                         }
                         else
                         {
@@ -365,7 +368,7 @@ namespace LuaFramework {
         /// After one second, disposes every tracked table in reverse creation order and empties the
         /// list.
         /// </summary>
-        IEnumerator disposeTable()
+        IEnumerator disposeTable(List<LuaTable> tableList)
         {
 
             yield return new WaitForSeconds(1);

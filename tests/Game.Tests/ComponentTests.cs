@@ -238,7 +238,7 @@ public class ComponentTests
             Assert.Null(top[""]);
             Assert.Equal(6.0, N(((LuaTable)t[1])["v"]));
         }
-        finally { top.Dispose(); tables.Where(x => !ReferenceEquals(x, t)).ToList().ForEach(x => x.Dispose()); }
+        finally { tables.ForEach(x => x.Dispose()); }
     }
 
     void Unbundle(string name)

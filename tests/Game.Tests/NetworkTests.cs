@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -75,15 +76,19 @@ public class NetworkTests
         });
     }
 
+    const string RegistryTables = "local n = 0 for k, v in pairs(debug.getregistry()) do if math.type(k) == 'integer' and type(v) == 'table' then n = n + 1 end end return n";
+
     [Fact]
     public void DecodedModeGivesLuaTablesAndDropsBadMessages()
     {
         WithGameServer(server =>
         {
-            NetworkManager.setDataDes(new[] { "[{\"name\":\"number\",\"pname\":\"n\"},{\"name\":\"string\",\"pname\":\"s\"}]" });
+            NetworkManager.setDataDes(new[] { "[{\"name\":\"number\",\"pname\":\"n\"},{\"name\":\"string\",\"pname\":\"s\"}]",
+                "{\"name\":\"array\",\"pname\":\"\",\"data\":{\"name\":\"number\",\"pname\":\"v\"}}" });
             NetworkManager.handlerWay = 2;
             Net.SendConnect();
             Assert.True(Await("101"), Codes());
+            object refs = program.Run(RegistryTables)[0];
             Net.SendMessage(Bytes(9, 0, 1));
             Net.SendMessage(Bytes(1, 1));
             Net.SendMessage(Bytes(1, 1, 44, 0, 2, (byte)'h', (byte)'i'));
@@ -91,6 +96,12 @@ public class NetworkTests
             TestEnv.Frames(5);
             Assert.Equal("101,104", Codes());
             Assert.Equal(new object[] { 1.0, 300.0, "hi" }, program.Run("local d = Network.events[2].data return d.dataType, d.data.n, d.data.s"));
+            Net.SendMessage(Bytes(2, 0, 1, 0, 5));
+            Assert.True(Await("101,104,104"), Codes());
+            Assert.Equal(5.0, program.Run("return Network.events[3].data.data[1].v")[0]);
+            TestEnv.Frames(25);
+            Assert.Equal(refs, program.Run(RegistryTables)[0]);
+            Assert.Equal(3, new[] { program.Lua.newTable(), program.Lua.newTable(), program.Lua.newTable() }.Select(t => t.GetReference()).Distinct().Count());
         });
     }
 
