@@ -30,6 +30,7 @@ namespace LuaFramework
         GameObject TextUpdateError;
         private bool canEnterGame = false;
         float lastTime=0;
+        Stopwatch clock = Stopwatch.StartNew();
         private TeldaRexDownLoadFiles downLoadFiles;
         int tryTimes = 0;
         void Awake()
@@ -417,7 +418,7 @@ namespace LuaFramework
             textTip_message = message;
         }
         void Update(){
-            float nowTime = DateTime.Now.Second;
+            float nowTime = (float)clock.Elapsed.TotalSeconds;
 
             if (lastTime!=0 && nowTime-lastTime>10) {
                 lastTime = nowTime;
@@ -453,7 +454,7 @@ namespace LuaFramework
             }
        
         void downStatus(int max, int process, string message, long mostLength,long currentLength) {
-            lastTime = DateTime.Now.Second;
+            lastTime = (float)clock.Elapsed.TotalSeconds;
             if (max == process){
                 message = "更新完成,正在进入游戏。";
                 showTop(message);
