@@ -148,9 +148,9 @@ public class TeldaRexWebSocket : MonoBehaviour {
             lock (messageList)
             {
 
-                try
+                for (int i = 0; i < messageList.Count; i++)
                 {
-                    for (int i = 0; i < messageList.Count; i++)
+                    try
                     {
 
                         if (messageReceive != null)
@@ -158,10 +158,10 @@ public class TeldaRexWebSocket : MonoBehaviour {
                             messageReceive((String)messageList[i]);
                         }
                     }
-                }
-                catch (Exception ex)
-                {
-                    Debug.Log(ex.Message + "   " + ex.StackTrace);
+                    catch (Exception ex)
+                    {
+                        Debug.Log(ex.Message + "   " + ex.StackTrace);
+                    }
                 }
                 messageList.Clear();
             }
