@@ -148,8 +148,11 @@ namespace LuaFramework {
 
 
 
-            StartCoroutine(disposeTable(tableList));
-            tableList = new List<LuaTable>(); 
+            if (tableList.Count > 0)
+            {
+                StartCoroutine(disposeTable(tableList));
+                tableList = new List<LuaTable>();
+            }
             if (sEvents.Count > 0) {//需要通知lua
                 while (sEvents.Count > 0) {
                     KeyValuePair<int, object> _event = sEvents.Dequeue();
