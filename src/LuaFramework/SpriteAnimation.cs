@@ -83,7 +83,8 @@ namespace LuaFramework
             }
             this.render = base.GetComponent<SpriteRenderer>();
             // Frame names are the path plus a four-digit number from 0001, such as "walk0001.png".
-            // Loading stops at the first missing number.
+            // Loading stops at the first missing number. Any running playback stops before the
+            // new one starts.
             this.stop();
             this.textures.Clear();
             for (int num = 1; num < 100; num++)
@@ -97,10 +98,7 @@ namespace LuaFramework
                         Debug.Log("playAnimaTion " + this.param_path + " null");
                         return;
                     }
-                    // Stops any running playback before starting the new one.
-                    this.stop();
-                    this.animationCoroutine = base.StartCoroutine(this.AnimationUpdate());
-                    return;
+                    break;
                 }
                 this.textures.Add(texture);
             }
