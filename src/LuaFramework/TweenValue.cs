@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Threading;
 using UnityEngine;
 
 namespace LuaFramework
@@ -14,7 +13,6 @@ namespace LuaFramework
     public class TweenValue : MonoBehaviour
     {
         private LuaInterface.LuaFunction callBack;
-        private ValueChange fo;
         private float value1;
         private float value2;
         private float value3;
@@ -32,11 +30,6 @@ namespace LuaFramework
         private float v2;
         private float v3;
 
-        public TweenValue()
-        {
-            return;
-        }
-
         public void StartTween(float value1, float value2, float value3, float endValue1, float endValue2, float endValue3, float time, LuaInterface.LuaFunction fuc)
         {
             this.value1 = value1;
@@ -52,7 +45,6 @@ namespace LuaFramework
             this.callBack = fuc;
             this.isOver = false;
             this.startTime = default(DateTime);
-            return;
         }
 
         /// <summary>
@@ -66,7 +58,6 @@ namespace LuaFramework
             this.v1 = ((this.endValue1 - this.value1) - (((a * this.time) * this.time) / 2f)) / this.time;
             this.v2 = ((this.endValue2 - this.value2) - (((a * this.time) * this.time) / 2f)) / this.time;
             this.v3 = ((this.endValue3 - this.value3) - (((a * this.time) * this.time) / 2f)) / this.time;
-            return;
         }
 
         private void Update()
@@ -83,91 +74,60 @@ namespace LuaFramework
             }
             // Elapsed time comes from the wall clock in seconds, so Time.timeScale does not slow
             // the tween.
-            float num2 = (float) ((DateTime.Now - this.startTime).TotalMilliseconds * 0.001);
-            float num3;
-            float num5;
-            float num6;
+            float elapsed = (float) ((DateTime.Now - this.startTime).TotalMilliseconds * 0.001);
+            float value1Now;
+            float value2Now;
+            float value3Now;
             // Once time is reached, the end values and the remaining step are sent, and isOver
             // stops further updates.
-            if (num2 >= this.time)
+            if (elapsed >= this.time)
             {
-                num3 = this.endValue1 - this.lastValue1;
-                num5 = this.endValue2 - this.lastValue2;
-                num6 = this.endValue3 - this.lastValue3;
+                float lastStep1 = this.endValue1 - this.lastValue1;
+                float lastStep2 = this.endValue2 - this.lastValue2;
+                float lastStep3 = this.endValue3 - this.lastValue3;
                 if (this.callBack != null)
                 {
-                    this.callBack.Call(new object[] { this.endValue1, this.endValue2, this.endValue3, num3, num5, num6 });
+                    this.callBack.Call(new object[] { this.endValue1, this.endValue2, this.endValue3, lastStep1, lastStep2, lastStep3 });
                 }
-                if (this.fo != null)
+                if (this.onChange != null)
                 {
-                    this.fo(this.endValue1, this.endValue2, this.endValue3, num3, num5, num6);
+                    this.onChange(this.endValue1, this.endValue2, this.endValue3, lastStep1, lastStep2, lastStep3);
                 }
                 this.isOver = true;
                 return;
             }
-            num3 = 0f;
-            num5 = 0f;
-            num6 = 0f;
             // A zero a means linear interpolation; otherwise setA's start + v·t + a·t²/2, with t in
             // seconds.
             if (this.a == 0f)
             {
-                num3 = this.value1 + (float) ((this.endValue1 - this.value1) * num2 / this.time);
-                num5 = this.value2 + (float) ((this.endValue2 - this.value2) * num2 / this.time);
-                num6 = this.value3 + (float) ((this.endValue3 - this.value3) * num2 / this.time);
+                value1Now = this.value1 + ((this.endValue1 - this.value1) * elapsed / this.time);
+                value2Now = this.value2 + ((this.endValue2 - this.value2) * elapsed / this.time);
+                value3Now = this.value3 + ((this.endValue3 - this.value3) * elapsed / this.time);
             }
             else
             {
-                num3 = ((this.v1 * num2) + (((this.a * num2) * num2) / 2f)) + this.value1;
-                num5 = ((this.v2 * num2) + (((this.a * num2) * num2) / 2f)) + this.value2;
-                num6 = ((this.v3 * num2) + (((this.a * num2) * num2) / 2f)) + this.value3;
+                value1Now = ((this.v1 * elapsed) + (((this.a * elapsed) * elapsed) / 2f)) + this.value1;
+                value2Now = ((this.v2 * elapsed) + (((this.a * elapsed) * elapsed) / 2f)) + this.value2;
+                value3Now = ((this.v3 * elapsed) + (((this.a * elapsed) * elapsed) / 2f)) + this.value3;
             }
             // Steps are differences from the previous report.
-            float num7 = num3 - this.lastValue1;
-            float num8 = num5 - this.lastValue2;
-            float num9 = num6 - this.lastValue3;
-            this.lastValue1 = num3;
-            this.lastValue2 = num5;
-            this.lastValue3 = num6;
+            float valueStep1 = value1Now - this.lastValue1;
+            float valueStep2 = value2Now - this.lastValue2;
+            float valueStep3 = value3Now - this.lastValue3;
+            this.lastValue1 = value1Now;
+            this.lastValue2 = value2Now;
+            this.lastValue3 = value3Now;
             if (this.callBack != null)
             {
-                this.callBack.Call(new object[] { num3, num5, num6, num7, num8, num9 });
+                this.callBack.Call(new object[] { value1Now, value2Now, value3Now, valueStep1, valueStep2, valueStep3 });
             }
-            if (this.fo != null)
+            if (this.onChange != null)
             {
-                this.fo(num3, num5, num6, num7, num8, num9);
+                this.onChange(value1Now, value2Now, value3Now, valueStep1, valueStep2, valueStep3);
             }
         }
 
-        public event ValueChange onChange
-        {
-            // Retries the compare-exchange until no other thread has changed the list in between,
-            // so concurrent adds and removes are not lost.
-            add
-            {
-                ValueChange change2;
-                ValueChange change = this.fo;
-                do
-                {
-                    change2 = change;
-                    change = Interlocked.CompareExchange<ValueChange>(ref this.fo, (ValueChange) Delegate.Combine(change2, value), change);
-                }
-                while (change != change2);
-                return;
-            }
-            remove
-            {
-                ValueChange change2;
-                ValueChange change = this.fo;
-                do
-                {
-                    change2 = change;
-                    change = Interlocked.CompareExchange<ValueChange>(ref this.fo, (ValueChange) Delegate.Remove(change2, value), change);
-                }
-                while (change != change2);
-                return;
-            }
-        }
+        public event ValueChange onChange;
 
         private void OnDestroy()
         {
@@ -175,9 +135,9 @@ namespace LuaFramework
             {
                 this.callBack.Dispose();
             }
-            if (this.fo != null)
+            if (this.onChange != null)
             {
-                DelegateFactory.RemoveDelegate(this.fo, this.fo);
+                DelegateFactory.RemoveDelegate(this.onChange, this.onChange);
             }
         }
 
