@@ -24,13 +24,11 @@ namespace LuaFramework
         public PageView()
         {
             this.kind = 2;
-            return;
         }
 
         public void AddGameObject(GameObject obj)
         {
             obj.transform.SetParent(this.content.transform);
-            return;
         }
 
         protected override void OnDestroy()
@@ -44,12 +42,12 @@ namespace LuaFramework
 
         public void RemoveAllChild()
         {
-            int num = this.content.transform.childCount;
-            for (int num2 = 0; num2 < num; num2++)
+            int childCount = this.content.transform.childCount;
+            for (int i = 0; i < childCount; i++)
             {
                 // Destroy takes effect at the end of the frame, so childCount and the child
                 // indices stay valid for the whole loop.
-                UnityEngine.Object.Destroy(this.content.transform.GetChild(num2).gameObject);
+                UnityEngine.Object.Destroy(this.content.transform.GetChild(i).gameObject);
             }
         }
 
@@ -57,30 +55,29 @@ namespace LuaFramework
         {
             // Reruns the layout after children are added or removed.
             this.Start();
-            return;
         }
 
         protected override void Start()
         {
             base.Start();
             // Left-middle anchors and pivot make x positions count from the content's left edge.
-            RectTransform transform = this.content.GetComponent<RectTransform>();
-            transform.anchorMax = new Vector2(0f, 0.5f);
-            transform.anchorMin = new Vector2(0f, 0.5f);
-            transform.pivot = new Vector2(0f, 0.5f);
-            int num = this.content.transform.childCount;
-            float num2 = base.GetComponent<RectTransform>().sizeDelta.x;
+            RectTransform contentRect = this.content.GetComponent<RectTransform>();
+            contentRect.anchorMax = new Vector2(0f, 0.5f);
+            contentRect.anchorMin = new Vector2(0f, 0.5f);
+            contentRect.pivot = new Vector2(0f, 0.5f);
+            int childCount = this.content.transform.childCount;
+            float pageWidth = base.GetComponent<RectTransform>().sizeDelta.x;
             // For example, a 300-wide view with three children gives 900-wide content with page
             // centres at 150, 450 and 750.
-            float width = base.GetComponent<RectTransform>().sizeDelta.x * num;
+            float width = base.GetComponent<RectTransform>().sizeDelta.x * childCount;
             float height = base.GetComponent<RectTransform>().sizeDelta.y;
-            transform.sizeDelta = new Vector2(width, height);
-            for (int num4 = 0; num4 < num; num4++)
+            contentRect.sizeDelta = new Vector2(width, height);
+            for (int i = 0; i < childCount; i++)
             {
-                RectTransform transform2 = this.content.transform.GetChild(num4).gameObject.GetComponent<RectTransform>();
-                transform2.anchorMax = new Vector2(0f, 0.5f);
-                transform2.anchorMin = new Vector2(0f, 0.5f);
-                transform2.localPosition = new Vector2((num2 * num4) + (num2 / 2f), 0f);
+                RectTransform childRect = this.content.transform.GetChild(i).gameObject.GetComponent<RectTransform>();
+                childRect.anchorMax = new Vector2(0f, 0.5f);
+                childRect.anchorMin = new Vector2(0f, 0.5f);
+                childRect.localPosition = new Vector2((pageWidth * i) + (pageWidth / 2f), 0f);
             }
         }
 
@@ -88,38 +85,36 @@ namespace LuaFramework
         {
             base.OnBeginDrag(eventData);
             this.startPos = eventData.position;
-            return;
         }
 
         public override void OnDrag(PointerEventData eventData)
         {
             base.OnDrag(eventData);
-            return;
         }
 
         public override void OnEndDrag(PointerEventData eventData)
         {
-            Vector2 vector = eventData.position;
-            float num = base.GetComponent<RectTransform>().sizeDelta.x;
+            Vector2 endPos = eventData.position;
+            float viewWidth = base.GetComponent<RectTransform>().sizeDelta.x;
             if (this.kind == 2)
             {
-                Vector2 vector3 = vector - this.startPos;
+                Vector2 drag = endPos - this.startPos;
                 // A drag longer than a tenth of the view width turns the page, which is 30 for a
                 // 300-wide view. Shorter drags snap back.
-                if (Math.Abs(vector3.x) > (num / 10f))
+                if (Math.Abs(drag.x) > (viewWidth / 10f))
                 {
-                    int num2 = 0;
+                    int page = 0;
                     // Dragging right shows the previous page. setPage clamps the result at either
                     // end.
-                    if (vector3.x > 0f)
+                    if (drag.x > 0f)
                     {
-                        num2 = this.index - 1;
+                        page = this.index - 1;
                     }
                     else
                     {
-                        num2 = this.index + 1;
+                        page = this.index + 1;
                     }
-                    this.setPage(num2);
+                    this.setPage(page);
                 }
                 else
                 {
@@ -128,32 +123,29 @@ namespace LuaFramework
             }
             if (this.kind == 1)
             {
-                RectTransform transform = this.content.GetComponent<RectTransform>();
-                float num3 = transform.anchoredPosition.x;
-                Debug.Log(transform.anchoredPosition.x + "    " + transform.position.x);
+                RectTransform contentRect = this.content.GetComponent<RectTransform>();
+                float contentX = contentRect.anchoredPosition.x;
+                Debug.Log(contentRect.anchoredPosition.x + "    " + contentRect.position.x);
                 // This is the view centre in content coordinates. The child whose centre lies
                 // closest to it is chosen.
-                float num4 = -num3 + (num / 2f);
-                int num5 = this.content.transform.childCount;
+                float viewCentre = -contentX + (viewWidth / 2f);
+                int childCount = this.content.transform.childCount;
                 int nearest = 0;
-                float num6 = 0f;
-                float num7 = 0f;
-                for (int num8 = 0; num8 < num5; num8++)
+                float nearestOffset = 0f;
+                for (int i = 0; i < childCount; i++)
                 {
-                    RectTransform transform2 = this.content.transform.GetChild(num8).gameObject.GetComponent<RectTransform>();
-                    float num9 = transform2.anchoredPosition.x;
-                    float num10 = num9 - num4;
-                    if (num8 == 0)
+                    RectTransform childRect = this.content.transform.GetChild(i).gameObject.GetComponent<RectTransform>();
+                    float childX = childRect.anchoredPosition.x;
+                    float offset = childX - viewCentre;
+                    if (i == 0)
                     {
-                        nearest = num8;
-                        num6 = num10;
-                        num7 = num9;
+                        nearest = i;
+                        nearestOffset = offset;
                     }
-                    else if (Math.Abs(num10) < Math.Abs(num6))
+                    else if (Math.Abs(offset) < Math.Abs(nearestOffset))
                     {
-                        nearest = num8;
-                        num6 = num10;
-                        num7 = num9;
+                        nearest = i;
+                        nearestOffset = offset;
                     }
                 }
                 this.setPage(nearest);
@@ -174,8 +166,8 @@ namespace LuaFramework
             {
                 this.movePos.x = 0f;
             }
-            RectTransform transform = this.content.GetComponent<RectTransform>();
-            transform.localPosition = new Vector3(transform.localPosition.x + step, transform.localPosition.y, transform.localPosition.z);
+            RectTransform contentRect = this.content.GetComponent<RectTransform>();
+            contentRect.localPosition = new Vector3(contentRect.localPosition.x + step, contentRect.localPosition.y, contentRect.localPosition.z);
         }
 
         /// <summary>
@@ -183,10 +175,10 @@ namespace LuaFramework
         /// </summary>
         public void setPage(int index)
         {
-            int num = this.content.transform.childCount;
-            if (index >= num)
+            int childCount = this.content.transform.childCount;
+            if (index >= childCount)
             {
-                index = num - 1;
+                index = childCount - 1;
             }
             else if (index < 0)
             {
@@ -197,16 +189,16 @@ namespace LuaFramework
             {
                 this.pageChange(index);
             }
-            float num2 = base.GetComponent<RectTransform>().sizeDelta.x;
-            RectTransform transform = this.content.GetComponent<RectTransform>();
-            float num5 = transform.anchoredPosition.x;
+            float viewWidth = base.GetComponent<RectTransform>().sizeDelta.x;
+            RectTransform contentRect = this.content.GetComponent<RectTransform>();
+            float contentX = contentRect.anchoredPosition.x;
             // movePos holds the shift that brings the chosen child's centre to the view centre.
-            float num6 = -num5 + (num2 / 2f);
-            RectTransform transform2 = this.content.transform.GetChild(index).gameObject.GetComponent<RectTransform>();
-            float num3 = transform2.anchoredPosition.x;
-            float num9 = num3 - num6;
+            float viewCentre = -contentX + (viewWidth / 2f);
+            RectTransform childRect = this.content.transform.GetChild(index).gameObject.GetComponent<RectTransform>();
+            float childX = childRect.anchoredPosition.x;
+            float offset = childX - viewCentre;
             this.movePos = default(Vector2);
-            this.movePos.x = -num9;
+            this.movePos.x = -offset;
         }
 
         public delegate void PageChangeCallBack(int index);
