@@ -25,15 +25,9 @@ namespace LuaFramework
         private ArrayList pingTimes = new ArrayList();
         private int pingTimesCount = 5;
 
-        public TeldarexPing()
-        {
-            return;
-        }
-
         public void StartPing(string address)
         {
             this.address = address;
-            return;
         }
 
         public void Update()
@@ -66,31 +60,31 @@ namespace LuaFramework
 
         protected void setPingResult()
         {
-            int num = 0;
+            int time = 0;
             // Timeout is checked first, so a ping that finishes on the frame that reaches five
             // seconds still counts as 999.
             if (this.speedTime >= 5f)
             {
                 this.ms = "-1";
-                num = 999;
+                time = 999;
             }
             else
             {
                 this.ms = this.ping.time + string.Empty;
-                num = this.ping.time;
+                time = this.ping.time;
             }
             // A zero time is left out of the window.
-            if (num != 0)
+            if (time != 0)
             {
                 // Keeps a rolling window of pingTimesCount samples and drops the oldest first.
                 if (this.pingTimes.Count < this.pingTimesCount)
                 {
-                    this.pingTimes.Add(num);
+                    this.pingTimes.Add(time);
                 }
                 else
                 {
                     this.pingTimes.RemoveAt(0);
-                    this.pingTimes.Add(num);
+                    this.pingTimes.Add(time);
                 }
             }
             this.ping.DestroyPing();

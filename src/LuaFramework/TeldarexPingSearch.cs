@@ -15,93 +15,87 @@ namespace LuaFramework
         private float speedTime;
         private float waitTime;
 
-        public TeldarexPingSearch()
-        {
-            return;
-        }
-
         /// <summary>
         /// Must run before the first Update. With an empty list the first Update reports index 0
         /// with ms -1 and removes the component.
         /// </summary>
         public void StartPing(string[] address, int pingTimes, int waitTime)
         {
-            for (int num = 0; num < address.Length; num++)
+            for (int i = 0; i < address.Length; i++)
             {
-                string str = (string) address.GetValue(num);
-                ArrayList list = new ArrayList();
-                for (int num2 = 0; num2 < pingTimes; num2++)
+                ArrayList pings = new ArrayList();
+                for (int j = 0; j < pingTimes; j++)
                 {
-                    list.Add(new Ping(str));
+                    pings.Add(new Ping(address[i]));
                 }
-                this.allPingList.Add(list);
+                this.allPingList.Add(pings);
             }
             this.waitTime = waitTime;
         }
 
         public void Update()
         {
-            bool flag = true;
-            for (int num = 0; num < this.allPingList.Count; num++)
+            bool allDone = true;
+            for (int i = 0; i < this.allPingList.Count; i++)
             {
-                ArrayList list = (ArrayList) this.allPingList[num];
-                for (int num2 = 0; num2 < list.Count; num2++)
+                ArrayList pings = (ArrayList) this.allPingList[i];
+                for (int j = 0; j < pings.Count; j++)
                 {
-                    Ping ping = (Ping) list[num2];
+                    Ping ping = (Ping) pings[j];
                     if (!ping.isDone)
                     {
-                        flag = false;
+                        allDone = false;
                     }
                 }
             }
             this.speedTime += Time.deltaTime;
             // Waits until every ping finishes or waitTime seconds pass, whichever comes first.
-            if ((this.speedTime <= this.waitTime) && !flag)
+            if ((this.speedTime <= this.waitTime) && !allDone)
             {
                 return;
             }
-            ArrayList list2 = new ArrayList();
-            for (int num3 = 0; num3 < this.allPingList.Count; num3++)
+            ArrayList averages = new ArrayList();
+            for (int i = 0; i < this.allPingList.Count; i++)
             {
-                ArrayList pings = (ArrayList) this.allPingList[num3];
-                int num4 = 0;
-                int num5 = 0;
-                for (int num6 = 0; num6 < pings.Count; num6++)
+                ArrayList pings = (ArrayList) this.allPingList[i];
+                int sum = 0;
+                int doneCount = 0;
+                for (int j = 0; j < pings.Count; j++)
                 {
-                    Ping ping2 = (Ping) pings[num6];
-                    if (ping2.isDone)
+                    Ping ping = (Ping) pings[j];
+                    if (ping.isDone)
                     {
-                        num4 += ping2.time;
-                        num5++;
+                        sum += ping.time;
+                        doneCount++;
                     }
                     // Every ping is destroyed, finished or not. Unfinished ones add nothing to the
                     // average.
-                    ping2.DestroyPing();
+                    ping.DestroyPing();
                 }
                 // An address with no finished ping gets no average. Each average keeps its
                 // address's index.
-                if (num5 > 0)
+                if (doneCount > 0)
                 {
-                    int num7 = num4 / num5;
-                    list2.Add(new int[] { num3, num7 });
+                    int average = sum / doneCount;
+                    averages.Add(new int[] { i, average });
                 }
             }
-            int num8 = 0;
-            int num9 = -1;
-            for (int num10 = 0; num10 < list2.Count; num10++)
+            int bestIndex = 0;
+            int bestMs = -1;
+            for (int i = 0; i < averages.Count; i++)
             {
-                int value = ((int[]) list2[num10])[1];
+                int value = ((int[]) averages[i])[1];
                 // The strict comparison keeps the first of equal lowest values, so averages 80,
                 // 45, 45 give index 1 and ms 45.
-                if ((num9 == -1) || (num9 > value))
+                if ((bestMs == -1) || (bestMs > value))
                 {
-                    num9 = value;
-                    num8 = ((int[]) list2[num10])[0];
+                    bestMs = value;
+                    bestIndex = ((int[]) averages[i])[0];
                 }
             }
             if (this.pingResult != null)
             {
-                this.pingResult(num8, num9);
+                this.pingResult(bestIndex, bestMs);
             }
             // Removes only this component, not its GameObject.
             UnityEngine.Object.Destroy(this);
