@@ -10,15 +10,9 @@ namespace LuaFramework
     {
         public DestoryFuc destoryFuc;
 
-        public OnDestoryItem()
-        {
-            return;
-        }
-
         public void SetDestoryItem(DestoryFuc destory)
         {
             this.destoryFuc = destory;
-            return;
         }
 
         protected void OnDestroy()
@@ -27,7 +21,6 @@ namespace LuaFramework
             {
                 this.destoryFuc();
             }
-            return;
         }
 
 

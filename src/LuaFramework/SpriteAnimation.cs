@@ -22,15 +22,9 @@ namespace LuaFramework
         private Hashtable sprites = new Hashtable();
         private Coroutine animationCoroutine;
 
-        public SpriteAnimation()
-        {
-            return;
-        }
-
         private void Awake()
         {
             this.playAnimaTion();
-            return;
         }
 
         private IEnumerator AnimationUpdate()
@@ -87,10 +81,10 @@ namespace LuaFramework
             // new one starts.
             this.stop();
             this.textures.Clear();
-            for (int num = 1; num < 100; num++)
+            for (int i = 1; i < 100; i++)
             {
-                string str = string.Format(this.param_path + "{0:D4}.png", num);
-                Texture texture = TeldaRexUtils.getTextureByName(str);
+                string fileName = string.Format(this.param_path + "{0:D4}.png", i);
+                Texture texture = TeldaRexUtils.getTextureByName(fileName);
                 if (texture == null)
                 {
                     if (this.textures.Count == 0)

@@ -10,11 +10,6 @@ namespace LuaFramework
     {
         public BackEvent backEvent;
 
-        public TeldarexAndroidBackButton()
-        {
-            return;
-        }
-
         private void Update()
         {
             if (Input.GetKeyDown(KeyCode.Escape) && (this.backEvent != null))
