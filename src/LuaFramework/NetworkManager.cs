@@ -83,7 +83,7 @@ namespace LuaFramework {
         {
             sEvents.Enqueue(new KeyValuePair<int, object>(_event, data));
             // Message events skip logging; only connection events reach the debug and file logs.
-            if (_event != 105)
+            if (_event != Protocal.MessagePreByte)
             {
                 string log = "AddEvent " + _event + "  data size " + sEvents.Count;
                 Debug.Log(log);
@@ -93,7 +93,7 @@ namespace LuaFramework {
 
         public static void onMessage(ByteBuffer data)
         {
-            NetworkManager.AddEvent(105, data);
+            NetworkManager.AddEvent(Protocal.MessagePreByte, data);
         }
 
         /// <summary>
@@ -116,13 +116,13 @@ namespace LuaFramework {
         /// Raw mode drains the whole queue in one frame. A message goes to Lua as code 104 with its
         /// undecoded buffer; other codes pass through with no payload.
         /// </summary>
-        private void sendData2() {
+        private void sendRawData() {
             if (sEvents.Count > 0) { //需要通知lua
                 while (sEvents.Count > 0) {
                     KeyValuePair<int, object> _event = sEvents.Dequeue();
-                    if (_event.Key == 105) {
+                    if (_event.Key == Protocal.MessagePreByte) {
                         ByteBuffer data = _event.Value as ByteBuffer;
-                        Util.CallMethod("Network", "OnSocket", 104, data);
+                        Util.CallMethod("Network", "OnSocket", Protocal.Message, data);
                     } else {
                         Util.CallMethod("Network", "OnSocket", _event.Key);
                         Debug.Log("Socket event " + _event.Key);
@@ -134,7 +134,7 @@ namespace LuaFramework {
         void Update() {
             if (NetworkManager.handlerWay == 1)
             {
-                sendData2();
+                sendRawData();
                 return;
             }
 
@@ -158,7 +158,7 @@ namespace LuaFramework {
                     KeyValuePair<int, object> _event = sEvents.Dequeue();
 
 
-                    if (_event.Key == 105)
+                    if (_event.Key == Protocal.MessagePreByte)
                     {
                         ByteBuffer data = _event.Value as ByteBuffer;
 
@@ -192,7 +192,7 @@ namespace LuaFramework {
 
                                 table["data"] = dataTable;
 
-                                Util.CallMethod("Network", "OnSocket", 104, table);
+                                Util.CallMethod("Network", "OnSocket", Protocal.Message, table);
 
                             }
                             catch (Exception e)
@@ -333,12 +333,12 @@ namespace LuaFramework {
 
                         for (int j = 0; j < length; j++)
                         {
-                            LuaTable subTable2 = L.newTable();
-                            tableList.Add(subTable2);
+                            LuaTable elementTable = L.newTable();
+                            tableList.Add(elementTable);
 
-                            DecodeData(array, buffer, subTable2, tableList);
+                            DecodeData(array, buffer, elementTable, tableList);
                             // Lua arrays are 1-based, so element j is stored at key j+1.
-                            subTable[j+1] = subTable2;
+                            subTable[j+1] = elementTable;
                         }
 
                          
@@ -475,9 +475,9 @@ namespace LuaFramework {
 
                         for (int j = 0; j < length; j++)
                         {
-                            Dictionary<string, object> subDict2 = new Dictionary<string, object>();
-                            DecodeDataDict(array, buffer, subDict2);
-                            arrayList.Add(subDict2);
+                            Dictionary<string, object> elementDict = new Dictionary<string, object>();
+                            DecodeDataDict(array, buffer, elementDict);
+                            arrayList.Add(elementDict);
                         }
 
                         if (!pname.Equals(string.Empty))
