@@ -161,7 +161,6 @@ namespace LuaFramework
 
         public void SetCanPlayEffect(bool play)
         {
-            bool lastBackSoundState = CanPlayBackSound();
             string key1 = "QiuQiuLianMeng2_SoundEffect";
             if (play)
             {

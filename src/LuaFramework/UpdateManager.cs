@@ -59,9 +59,9 @@ namespace LuaFramework
                     return;
                 }
             }
-            catch (Exception updateManager_)
+            catch (Exception ex)
             {
-                Debug.Log("updateManager  " + updateManager_.Message);
+                Debug.Log("updateManager  " + ex.Message);
             }
 
             TeldaRexBehaviour.RemoveAllGameObject();
@@ -204,7 +204,7 @@ namespace LuaFramework
             }
             else
             {
-                string ss = string.Empty;
+                string iniText = string.Empty;
                 string filePath = Util.AppContentPath() + "ini";
                 if (Application.platform == RuntimePlatform.Android)
                 {
@@ -214,21 +214,21 @@ namespace LuaFramework
                     {
                         System.Threading.Thread.Sleep(10);
                     }
-                    ss = www.text;
+                    iniText = www.text;
                 }
                 else if (File.Exists(filePath))
                 {
-                    ss = File.ReadAllText(filePath);
+                    iniText = File.ReadAllText(filePath);
                 }
 
-                string[] tmpS = Regex.Split(ss, "-", RegexOptions.IgnoreCase);
-                if (tmpS.Length >= 6)
+                string[] settings = Regex.Split(iniText, "-", RegexOptions.IgnoreCase);
+                if (settings.Length >= 6)
                 {
                     //设置IP地址
-                    string IpAdd = tmpS[0];
-                    string GameId = tmpS[1];
+                    string IpAdd = settings[0];
+                    string GameId = settings[1];
 
-                    if (tmpS[2] == "true")
+                    if (settings[2] == "true")
                     {
                         AppConst.MustBundleMode = true;
                     }
@@ -236,7 +236,7 @@ namespace LuaFramework
                     {
                         AppConst.MustBundleMode = false;
                     }
-                    if (tmpS[3] == "false")
+                    if (settings[3] == "false")
                     {
                         AppConst.showFPS = false;
                     }
@@ -244,7 +244,7 @@ namespace LuaFramework
                     {
                         AppConst.showFPS = true;
                     }
-                    if (tmpS[4] == "true")
+                    if (settings[4] == "true")
                     {
                         AppConst.LuaByteMode = true;
                     }
@@ -252,7 +252,7 @@ namespace LuaFramework
                     {
                         AppConst.LuaByteMode = false;
                     }
-                    if (tmpS[5] == "true")
+                    if (settings[5] == "true")
                     {
                         AppConst.LuaBundleMode = true;
                     }
@@ -284,7 +284,7 @@ namespace LuaFramework
 
         public static String GetTimeStamp()
         {
-            return Convert.ToInt64((DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalSeconds).ToString();
+            return Convert.ToInt64((DateTime.UtcNow - DateTime.UnixEpoch).TotalSeconds).ToString();
         }
         /// <summary>
         /// 资源解压
@@ -349,9 +349,9 @@ namespace LuaFramework
             }
             else
             {
-                bool isException = File.Exists(infile);
+                bool infileExists = File.Exists(infile);
                 File.Create(outfile).Close();
-                if (isException)
+                if (infileExists)
                 {
                     File.Copy(infile, outfile, true);
                 }
@@ -627,15 +627,15 @@ namespace LuaFramework
             ArrayList urlFileList = GetAllFilesInDir(folderPath);
             for (int i = 0; i < urlFileList.Count; i++)
             {
-                string s0 = (string)urlFileList[i];
-                long iFileLen = new FileInfo(s0).Length;
-                s0 = s0.Replace(folderPath, string.Empty);
+                string filePath = (string)urlFileList[i];
+                long iFileLen = new FileInfo(filePath).Length;
+                filePath = filePath.Replace(folderPath, string.Empty);
            
-                dict[s0] = new string[2];
-                dict[s0][0] = iFileLen + string.Empty;
-                string md5sss = Util.md5file((string)urlFileList[i]);
-                Debug.Log((string)urlFileList[i] + "----" + md5sss);
-                dict[s0][1] = md5sss;
+                dict[filePath] = new string[2];
+                dict[filePath][0] = iFileLen + string.Empty;
+                string md5 = Util.md5file((string)urlFileList[i]);
+                Debug.Log((string)urlFileList[i] + "----" + md5);
+                dict[filePath][1] = md5;
             }
             return dict;
 
