@@ -96,8 +96,7 @@ namespace LuaFramework
 
         public byte ReadByte()
         {
-            byte result = reader.ReadByte();
-            return result;
+            return reader.ReadByte();
         }
 		public void resetReadPos()
 		{
@@ -106,16 +105,12 @@ namespace LuaFramework
 
         public int ReadInt()
         {
-
-            int result = reader.ReadInt32();
-            return result;
+            return reader.ReadInt32();
         }
 
         public UInt16 ReadShort()
         {
-            UInt16 result = (UInt16)reader.ReadInt16();
-
-            return result;
+            return (UInt16)reader.ReadInt16();
         }
         /// <summary>
         /// 大端模式转换成小端模式
@@ -152,9 +147,7 @@ namespace LuaFramework
 
         public long ReadLong()
         {
-            long result = reader.ReadInt64();
-
-            return result;
+            return reader.ReadInt64();
         }
 
         public float ReadFloat()
@@ -171,8 +164,7 @@ namespace LuaFramework
 
         public string ReadString(int len)
         {
-            byte[] buffer = new byte[len];
-            buffer = reader.ReadBytes(len);
+            byte[] buffer = reader.ReadBytes(len);
             string result = Encoding.UTF8.GetString(buffer);
             return result;
         }
@@ -188,8 +180,7 @@ namespace LuaFramework
         {
             ushort len = ReadShort();
 
-            byte[] buffer = new byte[len];
-            buffer = reader.ReadBytes(len);
+            byte[] buffer = reader.ReadBytes(len);
             string result = Encoding.UTF8.GetString(buffer);
 
             return result;

@@ -112,39 +112,39 @@ namespace LuaFramework
 
         private static int swapByteOrder(int value)
         {
-            int tmp = (int)((255 & (value >> 24))
-                      | (65280 & (value >> 8))
-                      | (16711680 & (value << 8))
-                      | (4278190080 & (value << 24)));
+            int tmp = (int)((0xFF & (value >> 24))
+                      | (0xFF00 & (value >> 8))
+                      | (0xFF0000 & (value << 8))
+                      | (0xFF000000 & (value << 24)));
             return tmp;
         }
 
         private static long swapByteOrder(long value)
         {
             ulong tmp = ((ulong)value);
-            tmp = ((255 & (tmp >> 56))
-                  | (65280 & (tmp >> 40))
-                  | (16711680 & (tmp >> 24))
-                  | (4278190080 & (tmp >> 8))
-                  | (1095216660480 & (tmp << 8))
-                  | (280375465082880 & (tmp << 24))
-                  | (71776119061217280 & (tmp << 40))
-                  | (18374686479671623680 & (tmp << 56)));
+            tmp = ((0xFF & (tmp >> 56))
+                  | (0xFF00 & (tmp >> 40))
+                  | (0xFF0000 & (tmp >> 24))
+                  | (0xFF000000 & (tmp >> 8))
+                  | (0xFF00000000 & (tmp << 8))
+                  | (0xFF0000000000 & (tmp << 24))
+                  | (0xFF000000000000 & (tmp << 40))
+                  | (0xFF00000000000000 & (tmp << 56)));
             return (long)tmp;
         }
 
 
         private static ushort swapByteOrder(ushort value)
         {
-            return (ushort)((255 & (value >> 8)) | (65280 & (value << 8)));
+            return (ushort)((0xFF & (value >> 8)) | (0xFF00 & (value << 8)));
         }
 
         private static uint swapByteOrder(uint value)
         {
-            uint tmp = ((255 & (value >> 24))
-                        | (65280 & (value >> 8))
-                        | (16711680 & (value << 8))
-                        | (4278190080 & (value << 24)));
+            uint tmp = ((0xFF & (value >> 24))
+                        | (0xFF00 & (value >> 8))
+                        | (0xFF0000 & (value << 8))
+                        | (0xFF000000 & (value << 24)));
             return tmp;
 
         }
