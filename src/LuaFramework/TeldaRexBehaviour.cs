@@ -158,10 +158,10 @@ namespace LuaFramework
 			{
 				Vector3[] points = new Vector3[2];
 				points[0] = Vector3.zero;
-				points[0].x = (float)i * 0.1f;
+				points[0].x = i * 0.1f;
 				points[0].y = 0f;
 				points[1] = Vector3.zero;
-				points[1].x = (float)i * 0.1f;
+				points[1].x = i * 0.1f;
 				points[1].y = 640f;
 				Camera camera = GameObject.Find("Camera").GetComponent<Camera>();
 				points[0].x = camera.transform.position.x + points[0].x;
@@ -177,8 +177,8 @@ namespace LuaFramework
 			GL.PushMatrix();
 			// LoadOrtho maps x and y to the 0..1 viewport, so y = 640 falls well outside the view.
 			GL.LoadOrtho();
-			// Mode 1 is GL.LINES: each pair of Vertex3 calls makes one segment.
-			GL.Begin(1);
+			// Each pair of Vertex3 calls makes one segment.
+			GL.Begin(GL.LINES);
 			GL.Color(new Color(1f, 0f, 0f, 1f));
 			foreach (Vector3[] linePoints in lines)
 			{
@@ -437,7 +437,7 @@ namespace LuaFramework
 		}
 
 		[NoToLua]
-		public static void RemoveFromBackUp(object obj1)
+		public static void RemoveFromBackUp(object obj)
 		{
 		}
 
@@ -627,9 +627,7 @@ namespace LuaFramework
 				{
 					TeldaRexBehaviour.AddImageToCache(texture, mdStr);
 				}
-				Vector2 pivot = new Vector2(0.5f, 0.5f);
-				Texture2D tex = texture;
-				Sprite sprite = TeldaRexUtils.getSpriteByTexture(tex);
+				Sprite sprite = TeldaRexUtils.getSpriteByTexture(texture);
 				SpriteRenderer spriteRenderer = obj.GetComponent<SpriteRenderer>();
 				Image image = obj.GetComponent<Image>();
 				if (spriteRenderer != null)
@@ -654,7 +652,6 @@ namespace LuaFramework
 				}
 			}
 			int length = TeldaRexBehaviour.imageList.Count;
-			ArrayList imageTemp = TeldaRexBehaviour.imageList;
 			// Runs only once the count exceeds the limit, for example at 101 entries with a limit
 			// of 100.
 			if (length > TeldaRexBehaviour.cacheImageLength)
@@ -693,7 +690,7 @@ namespace LuaFramework
 		public static GameObject CreateSprite(string name)
 		{
 			GameObject gameObject = new GameObject();
-			SpriteRenderer spriteRenderer = gameObject.AddComponent<SpriteRenderer>();
+			gameObject.AddComponent<SpriteRenderer>();
 			TeldaRexBehaviour.SetSpriteImage(gameObject, name);
 			return gameObject;
 		}
@@ -701,20 +698,19 @@ namespace LuaFramework
 		public static GameObject CreateImage(string name)
 		{
 			GameObject gameObject = new GameObject();
-			Image image = gameObject.AddComponent<Image>();
+			gameObject.AddComponent<Image>();
 			TeldaRexBehaviour.SetSpriteImage(gameObject, name);
 			return gameObject;
 		}
 
 		/// <summary>
 		/// Moves all child renderers so the lowest sortingOrder becomes order, keeping their
-		/// relative spacing. For example, orders 5, 7 with order = 20 become 20, 22. 32767 is the
-		/// largest sortingOrder value.
+		/// relative spacing. For example, orders 5, 7 with order = 20 become 20, 22.
 		/// </summary>
 		public static void SetSpriteOrder(GameObject obj, int order)
 		{
 			Renderer[] renderers = obj.GetComponentsInChildren<Renderer>();
-			int minOrder = 32767;
+			int minOrder = short.MaxValue;
 			foreach (Renderer renderer in renderers)
 			{
 				if (renderer.sortingOrder < minOrder)
@@ -756,7 +752,7 @@ namespace LuaFramework
 				return null;
 			}
 			GameObject instance = UnityEngine.Object.Instantiate<GameObject>(prefab);
-			instance.transform.localScale = new Vector3(1f, 1f, 1f);
+			instance.transform.localScale = Vector3.one;
 			return instance;
 		}
 
@@ -769,7 +765,7 @@ namespace LuaFramework
 				return null;
 			}
 			GameObject instance = UnityEngine.Object.Instantiate<GameObject>(prefab);
-			instance.transform.localScale = new Vector3(1f, 1f, 1f);
+			instance.transform.localScale = Vector3.one;
 			return instance;
 		}
 
@@ -1080,7 +1076,7 @@ namespace LuaFramework
 			Camera camera = obj.GetComponent<Camera>();
 			Vector3 screenPos1 = camera.WorldToScreenPoint(new Vector3(x1, y1, z1));
 			Vector3 screenPos2 = camera.WorldToScreenPoint(new Vector3(x2, y2, z2));
-			return (float)Math.Sqrt((double)((screenPos1.x - screenPos2.x) * (screenPos1.x - screenPos2.x) + (screenPos1.y - screenPos2.y) * (screenPos1.y - screenPos2.y)));
+			return (float)Math.Sqrt((screenPos1.x - screenPos2.x) * (screenPos1.x - screenPos2.x) + (screenPos1.y - screenPos2.y) * (screenPos1.y - screenPos2.y));
 		}
 
 		public static float twoVectorLength(Vector3 pos1, Vector3 pos2)
@@ -1139,7 +1135,7 @@ namespace LuaFramework
 					image.sprite = spriteRenderer.sprite;
 					UnityEngine.Object.Destroy(spriteRenderer);
 					RectTransform rectTransform = child.GetComponent<RectTransform>();
-					rectTransform.sizeDelta = new Vector2((float)width, (float)height);
+					rectTransform.sizeDelta = new Vector2(width, height);
 				}
 			}
 		}
@@ -1154,7 +1150,6 @@ namespace LuaFramework
 			for (int i = 0; i < childCount; i++)
 			{
 				GameObject child = obj.transform.GetChild(i).gameObject;
-				RectTransform rectTransform = child.GetComponent<RectTransform>();
 				Image image = child.GetComponent<Image>();
 				if (image != null)
 				{
@@ -1291,7 +1286,7 @@ namespace LuaFramework
 		{
 			float dy = y2 - y1;
 			float dx = x2 - x1;
-			float degree = (float)(Math.Atan((double)(dy / dx)) * 180.0 / Math.PI);
+			float degree = (float)(Math.Atan(dy / dx) * 180.0 / Math.PI);
 			degree = (degree + 360f) % 180f;
 			if (dy < 0f || (dy == 0f && dx < 0f))
 			{
@@ -1336,20 +1331,19 @@ namespace LuaFramework
 		}
 
 		[NoToLua]
-		public static void setParent(GameObject obj1, GameObject obj2)
+		public static void setParent(GameObject obj, GameObject parent)
 		{
-			obj1.transform.SetParent(obj2.transform, false);
+			obj.transform.SetParent(parent.transform, false);
 		}
 
 		/// <summary>
-		/// Same shifting rule as SetSpriteOrder. The transforms array is unused.
+		/// Same shifting rule as SetSpriteOrder.
 		/// </summary>
 		[NoToLua]
 		public static void setOrder(GameObject obj, int order)
 		{
 			Renderer[] renderers = obj.GetComponentsInChildren<Renderer>();
-			Transform[] transforms = obj.GetComponentsInChildren<Transform>();
-			int minOrder = 32767;
+			int minOrder = short.MaxValue;
 			foreach (Renderer renderer in renderers)
 			{
 				if (renderer.sortingOrder < minOrder)

@@ -229,6 +229,7 @@ namespace UnityEngine
 
     public static class GL
     {
+        public const int LINES = 1;
         public static void Clear(bool clearDepth, bool clearColor, Color backgroundColor) { }
         public static void PushMatrix() { }
         public static void PopMatrix() { }
