@@ -9,151 +9,11 @@ using LuaInterface;
 /// </summary>
 public static class DelegateFactory
 {
-#pragma warning disable 414
     /// <summary>
     /// Maps each supported delegate type to the factory that wraps a Lua function in it. It is
     /// public and mutable, and Register rebuilds it from scratch.
     /// </summary>
     public static Dictionary<Type, DelegateValue> dict = new Dictionary<Type, DelegateValue>();
-    /// <summary>
-    /// Factory wrappers cached per registered type, assigned on the first Register run and reused
-    /// afterwards.
-    /// </summary>
-    static DelegateValue vo = null;
-    static DelegateValue vp = null;
-    static DelegateValue vq = null;
-    static DelegateValue vr = null;
-    static DelegateValue vs = null;
-    static DelegateValue vu = null;
-    static DelegateValue vv = null;
-    static DelegateValue vw = null;
-    static DelegateValue vx = null;
-    static DelegateValue vy = null;
-    static DelegateValue vz = null;
-    static DelegateValue wa = null;
-    static DelegateValue wb = null;
-    static DelegateValue wc = null;
-    static DelegateValue wd = null;
-    static DelegateValue we = null;
-    static DelegateValue wf = null;
-    static DelegateValue wg = null;
-    static DelegateValue wh = null;
-    static DelegateValue wi = null;
-    static DelegateValue wj = null;
-    static DelegateValue wk = null;
-    static DelegateValue wl = null;
-    static DelegateValue wm = null;
-    static DelegateValue wn = null;
-    static DelegateValue wo = null;
-    static DelegateValue wp = null;
-    static DelegateValue wq = null;
-    static DelegateValue wr = null;
-    static DelegateValue ws = null;
-    static DelegateValue wt = null;
-    static DelegateValue wu = null;
-    static DelegateValue wv = null;
-    static DelegateValue ww = null;
-    static DelegateValue wx = null;
-    static DelegateValue wy = null;
-    static DelegateValue wz = null;
-    static DelegateValue xa = null;
-    static DelegateValue xb = null;
-    static DelegateValue xc = null;
-    static DelegateValue xd = null;
-    static DelegateValue xe = null;
-    static DelegateValue xf = null;
-    static DelegateValue xg = null;
-    static DelegateValue xh = null;
-    static DelegateValue xi = null;
-    static DelegateValue xj = null;
-    static DelegateValue xk = null;
-    static DelegateValue xl = null;
-    static DelegateValue xm = null;
-    static DelegateValue xn = null;
-    static DelegateValue xo = null;
-    static DelegateValue xp = null;
-    static DelegateValue xq = null;
-    static DelegateValue xr = null;
-    static DelegateValue xs = null;
-    static DelegateValue xt = null;
-    static DelegateValue xu = null;
-    static DelegateValue xv = null;
-    static DelegateValue xw = null;
-    static DelegateValue xx = null;
-    static DelegateValue xy = null;
-    static DelegateValue xz = null;
-    static DelegateValue ya = null;
-    static DelegateValue yb = null;
-    static DelegateValue yc = null;
-    static DelegateValue yd = null;
-    static Action ye = null;
-    static UnityEngine.Events.UnityAction yf = null;
-    static DG.Tweening.TweenCallback yg = null;
-    static DG.Tweening.Core.DOGetter<System.Single> yh = null;
-    static DG.Tweening.Core.DOSetter<System.Single> yi = null;
-    static DG.Tweening.Core.DOGetter<System.Double> yj = null;
-    static DG.Tweening.Core.DOSetter<System.Double> yk = null;
-    static DG.Tweening.Core.DOGetter<System.Int32> yl = null;
-    static DG.Tweening.Core.DOSetter<System.Int32> ym = null;
-    static DG.Tweening.Core.DOGetter<System.UInt32> yn = null;
-    static DG.Tweening.Core.DOSetter<System.UInt32> yo = null;
-    static DG.Tweening.Core.DOGetter<System.Int64> yp = null;
-    static DG.Tweening.Core.DOSetter<System.Int64> yq = null;
-    static DG.Tweening.Core.DOGetter<System.UInt64> yr = null;
-    static DG.Tweening.Core.DOSetter<System.UInt64> ys = null;
-    static DG.Tweening.Core.DOGetter<System.String> yt = null;
-    static DG.Tweening.Core.DOSetter<System.String> yu = null;
-    static DG.Tweening.Core.DOGetter<UnityEngine.Vector2> yv = null;
-    static DG.Tweening.Core.DOSetter<UnityEngine.Vector2> yw = null;
-    static DG.Tweening.Core.DOGetter<UnityEngine.Vector3> yx = null;
-    static DG.Tweening.Core.DOSetter<UnityEngine.Vector3> yy = null;
-    static DG.Tweening.Core.DOGetter<UnityEngine.Vector4> yz = null;
-    static DG.Tweening.Core.DOSetter<UnityEngine.Vector4> za = null;
-    static DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> zb = null;
-    static DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> zc = null;
-    static DG.Tweening.Core.DOGetter<UnityEngine.Color> zd = null;
-    static DG.Tweening.Core.DOSetter<UnityEngine.Color> ze = null;
-    static DG.Tweening.Core.DOGetter<UnityEngine.Rect> zf = null;
-    static DG.Tweening.Core.DOSetter<UnityEngine.Rect> zg = null;
-    static DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> zh = null;
-    static DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> zi = null;
-    static UnityEngine.Camera.CameraCallback zj = null;
-    static UnityEngine.Application.LowMemoryCallback zk = null;
-    static UnityEngine.Application.AdvertisingIdentifierCallback zl = null;
-    static UnityEngine.Application.LogCallback zm = null;
-    static UnityEngine.AudioClip.PCMReaderCallback zn = null;
-    static UnityEngine.AudioClip.PCMSetPositionCallback zo = null;
-    static Action<UnityEngine.AsyncOperation> zp = null;
-    static UnityEngine.Canvas.WillRenderCanvases zq = null;
-    static UnityEngine.RectTransform.ReapplyDrivenProperties zr = null;
-    static LuaFramework.LuaBehaviour.LuaFucBack zs = null;
-    static Action<NotiData> zt = null;
-    static LuaFramework.TeldaRexBehaviour.LuaFucBack zu = null;
-    static Joy.OnClick zv = null;
-    static Joy.OnDragType zw = null;
-    static Joy.simpleEvent zx = null;
-    static Joy.JoyMove zy = null;
-    static EventTriggerListener.VoidDelegate zz = null;
-    static EventTriggerListener.DragDelegate aaa = null;
-    static EventTriggerListener.CollisionDelegate aab = null;
-    static EventTriggerListener.Collision2DDelegate aac = null;
-    static EventTriggerListener.ColliderDelegate aad = null;
-    static EventTriggerListener.Collider2DDelegate aae = null;
-    static Spine.Unity.SkeletonRenderer.SkeletonRendererDelegate aaf = null;
-    static Spine.Unity.UpdateBonesDelegate aag = null;
-    static Spine.Unity.SkeletonRenderer.InstructionDelegate aah = null;
-    static Spine.AnimationState.StartEndDelegate aai = null;
-    static Spine.AnimationState.EventDelegate aaj = null;
-    static Spine.AnimationState.CompleteDelegate aak = null;
-    static LuaFramework.TeldaRexWebSocket.onMessage aal = null;
-    static LuaFramework.TeldaRexWebSocket.onEvent aam = null;
-    static LuaFramework.TweenValue.ValueChange aan = null;
-    static UnityEngine.UI.InputField.OnValidateInput aao = null;
-    static LuaFramework.PageView.PageChangeCallBack aap = null;
-    static LuaFramework.TeldarexPingSearch.PingResult aaq = null;
-    static LuaFramework.TeldarexAndroidBackButton.BackEvent aar = null;
-    static UnityAdsHelper.adsAccton aas = null;
-#pragma warning restore 414
 
     /// <summary>
     /// Runs Register before any member of the class is first used, so dict is filled before the
@@ -175,80 +35,78 @@ public static class DelegateFactory
         // Register call would fail on the first entry. Entries that other code added to dict since
         // the last run are dropped as well.
         dict.Clear();
-        // The first run caches each DelegateValue in its static field, and later runs reuse the
-        // same wrapper instances. Keys are exact delegate types: a lookup never falls back to a
-        // base or related type.
-        dict.Add(typeof(System.Action), (vo == null ) ? vo = new DelegateValue(System_Action) : vo);
-        dict.Add(typeof(UnityEngine.Events.UnityAction), (vp == null ) ? vp = new DelegateValue(UnityEngine_Events_UnityAction) : vp);
-        dict.Add(typeof(DG.Tweening.TweenCallback), (vq == null ) ? vq = new DelegateValue(DG_Tweening_TweenCallback) : vq);
+        // Keys are exact delegate types: a lookup never falls back to a base or related type.
+        dict.Add(typeof(System.Action), System_Action);
+        dict.Add(typeof(UnityEngine.Events.UnityAction), UnityEngine_Events_UnityAction);
+        dict.Add(typeof(DG.Tweening.TweenCallback), DG_Tweening_TweenCallback);
         // Each closed generic type needs its own key: DOGetter<float> and DOGetter<double> are
         // unrelated entries.
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.Single>), (vr == null ) ? vr = new DelegateValue(DG_Tweening_Core_DOGetter_float) : vr);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.Single>), (vs == null ) ? vs = new DelegateValue(DG_Tweening_Core_DOSetter_float) : vs);
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.Double>), (vu == null ) ? vu = new DelegateValue(DG_Tweening_Core_DOGetter_double) : vu);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.Double>), (vv == null ) ? vv = new DelegateValue(DG_Tweening_Core_DOSetter_double) : vv);
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.Int32>), (vw == null ) ? vw = new DelegateValue(DG_Tweening_Core_DOGetter_int) : vw);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.Int32>), (vx == null ) ? vx = new DelegateValue(DG_Tweening_Core_DOSetter_int) : vx);
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.UInt32>), (vy == null ) ? vy = new DelegateValue(DG_Tweening_Core_DOGetter_uint) : vy);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.UInt32>), (vz == null ) ? vz = new DelegateValue(DG_Tweening_Core_DOSetter_uint) : vz);
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.Int64>), (wa == null ) ? wa = new DelegateValue(DG_Tweening_Core_DOGetter_long) : wa);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.Int64>), (wb == null ) ? wb = new DelegateValue(DG_Tweening_Core_DOSetter_long) : wb);
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.UInt64>), (wc == null ) ? wc = new DelegateValue(DG_Tweening_Core_DOGetter_ulong) : wc);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.UInt64>), (wd == null ) ? wd = new DelegateValue(DG_Tweening_Core_DOSetter_ulong) : wd);
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.String>), (we == null ) ? we = new DelegateValue(DG_Tweening_Core_DOGetter_string) : we);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.String>), (wf == null ) ? wf = new DelegateValue(DG_Tweening_Core_DOSetter_string) : wf);
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Vector2>), (wg == null ) ? wg = new DelegateValue(DG_Tweening_Core_DOGetter_UnityEngine_Vector2) : wg);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Vector2>), (wh == null ) ? wh = new DelegateValue(DG_Tweening_Core_DOSetter_UnityEngine_Vector2) : wh);
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Vector3>), (wi == null ) ? wi = new DelegateValue(DG_Tweening_Core_DOGetter_UnityEngine_Vector3) : wi);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Vector3>), (wj == null ) ? wj = new DelegateValue(DG_Tweening_Core_DOSetter_UnityEngine_Vector3) : wj);
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Vector4>), (wk == null ) ? wk = new DelegateValue(DG_Tweening_Core_DOGetter_UnityEngine_Vector4) : wk);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Vector4>), (wl == null ) ? wl = new DelegateValue(DG_Tweening_Core_DOSetter_UnityEngine_Vector4) : wl);
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>), (wm == null ) ? wm = new DelegateValue(DG_Tweening_Core_DOGetter_UnityEngine_Quaternion) : wm);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>), (wn == null ) ? wn = new DelegateValue(DG_Tweening_Core_DOSetter_UnityEngine_Quaternion) : wn);
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Color>), (wo == null ) ? wo = new DelegateValue(DG_Tweening_Core_DOGetter_UnityEngine_Color) : wo);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Color>), (wp == null ) ? wp = new DelegateValue(DG_Tweening_Core_DOSetter_UnityEngine_Color) : wp);
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Rect>), (wq == null ) ? wq = new DelegateValue(DG_Tweening_Core_DOGetter_UnityEngine_Rect) : wq);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Rect>), (wr == null ) ? wr = new DelegateValue(DG_Tweening_Core_DOSetter_UnityEngine_Rect) : wr);
-        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>), (ws == null ) ? ws = new DelegateValue(DG_Tweening_Core_DOGetter_UnityEngine_RectOffset) : ws);
-        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>), (wt == null ) ? wt = new DelegateValue(DG_Tweening_Core_DOSetter_UnityEngine_RectOffset) : wt);
-        dict.Add(typeof(UnityEngine.Camera.CameraCallback), (wu == null ) ? wu = new DelegateValue(UnityEngine_Camera_CameraCallback) : wu);
-        dict.Add(typeof(UnityEngine.Application.LowMemoryCallback), (wv == null ) ? wv = new DelegateValue(UnityEngine_Application_LowMemoryCallback) : wv);
-        dict.Add(typeof(UnityEngine.Application.AdvertisingIdentifierCallback), (ww == null ) ? ww = new DelegateValue(UnityEngine_Application_AdvertisingIdentifierCallback) : ww);
-        dict.Add(typeof(UnityEngine.Application.LogCallback), (wx == null ) ? wx = new DelegateValue(UnityEngine_Application_LogCallback) : wx);
-        dict.Add(typeof(UnityEngine.AudioClip.PCMReaderCallback), (wy == null ) ? wy = new DelegateValue(UnityEngine_AudioClip_PCMReaderCallback) : wy);
-        dict.Add(typeof(UnityEngine.AudioClip.PCMSetPositionCallback), (wz == null ) ? wz = new DelegateValue(UnityEngine_AudioClip_PCMSetPositionCallback) : wz);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.Single>), DG_Tweening_Core_DOGetter_float);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.Single>), DG_Tweening_Core_DOSetter_float);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.Double>), DG_Tweening_Core_DOGetter_double);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.Double>), DG_Tweening_Core_DOSetter_double);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.Int32>), DG_Tweening_Core_DOGetter_int);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.Int32>), DG_Tweening_Core_DOSetter_int);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.UInt32>), DG_Tweening_Core_DOGetter_uint);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.UInt32>), DG_Tweening_Core_DOSetter_uint);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.Int64>), DG_Tweening_Core_DOGetter_long);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.Int64>), DG_Tweening_Core_DOSetter_long);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.UInt64>), DG_Tweening_Core_DOGetter_ulong);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.UInt64>), DG_Tweening_Core_DOSetter_ulong);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<System.String>), DG_Tweening_Core_DOGetter_string);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<System.String>), DG_Tweening_Core_DOSetter_string);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Vector2>), DG_Tweening_Core_DOGetter_UnityEngine_Vector2);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Vector2>), DG_Tweening_Core_DOSetter_UnityEngine_Vector2);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Vector3>), DG_Tweening_Core_DOGetter_UnityEngine_Vector3);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Vector3>), DG_Tweening_Core_DOSetter_UnityEngine_Vector3);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Vector4>), DG_Tweening_Core_DOGetter_UnityEngine_Vector4);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Vector4>), DG_Tweening_Core_DOSetter_UnityEngine_Vector4);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>), DG_Tweening_Core_DOGetter_UnityEngine_Quaternion);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>), DG_Tweening_Core_DOSetter_UnityEngine_Quaternion);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Color>), DG_Tweening_Core_DOGetter_UnityEngine_Color);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Color>), DG_Tweening_Core_DOSetter_UnityEngine_Color);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.Rect>), DG_Tweening_Core_DOGetter_UnityEngine_Rect);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.Rect>), DG_Tweening_Core_DOSetter_UnityEngine_Rect);
+        dict.Add(typeof(DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>), DG_Tweening_Core_DOGetter_UnityEngine_RectOffset);
+        dict.Add(typeof(DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>), DG_Tweening_Core_DOSetter_UnityEngine_RectOffset);
+        dict.Add(typeof(UnityEngine.Camera.CameraCallback), UnityEngine_Camera_CameraCallback);
+        dict.Add(typeof(UnityEngine.Application.LowMemoryCallback), UnityEngine_Application_LowMemoryCallback);
+        dict.Add(typeof(UnityEngine.Application.AdvertisingIdentifierCallback), UnityEngine_Application_AdvertisingIdentifierCallback);
+        dict.Add(typeof(UnityEngine.Application.LogCallback), UnityEngine_Application_LogCallback);
+        dict.Add(typeof(UnityEngine.AudioClip.PCMReaderCallback), UnityEngine_AudioClip_PCMReaderCallback);
+        dict.Add(typeof(UnityEngine.AudioClip.PCMSetPositionCallback), UnityEngine_AudioClip_PCMSetPositionCallback);
         // Action<AsyncOperation> is keyed separately from the plain System.Action registered at
         // the top.
-        dict.Add(typeof(Action<UnityEngine.AsyncOperation>), (xa == null ) ? xa = new DelegateValue(System_Action_UnityEngine_AsyncOperation) : xa);
-        dict.Add(typeof(UnityEngine.Canvas.WillRenderCanvases), (xb == null ) ? xb = new DelegateValue(UnityEngine_Canvas_WillRenderCanvases) : xb);
-        dict.Add(typeof(UnityEngine.RectTransform.ReapplyDrivenProperties), (xc == null ) ? xc = new DelegateValue(UnityEngine_RectTransform_ReapplyDrivenProperties) : xc);
-        dict.Add(typeof(LuaFramework.LuaBehaviour.LuaFucBack), (xd == null ) ? xd = new DelegateValue(LuaFramework_LuaBehaviour_LuaFucBack) : xd);
-        dict.Add(typeof(Action<NotiData>), (xe == null ) ? xe = new DelegateValue(System_Action_NotiData) : xe);
-        dict.Add(typeof(LuaFramework.TeldaRexBehaviour.LuaFucBack), (xf == null ) ? xf = new DelegateValue(LuaFramework_TeldaRexBehaviour_LuaFucBack) : xf);
-        dict.Add(typeof(Joy.OnClick), (xg == null ) ? xg = new DelegateValue(Joy_OnClick) : xg);
-        dict.Add(typeof(Joy.OnDragType), (xh == null ) ? xh = new DelegateValue(Joy_OnDragType) : xh);
-        dict.Add(typeof(Joy.simpleEvent), (xi == null ) ? xi = new DelegateValue(Joy_simpleEvent) : xi);
-        dict.Add(typeof(Joy.JoyMove), (xj == null ) ? xj = new DelegateValue(Joy_JoyMove) : xj);
-        dict.Add(typeof(EventTriggerListener.VoidDelegate), (xk == null ) ? xk = new DelegateValue(EventTriggerListener_VoidDelegate) : xk);
-        dict.Add(typeof(EventTriggerListener.DragDelegate), (xl == null ) ? xl = new DelegateValue(EventTriggerListener_DragDelegate) : xl);
-        dict.Add(typeof(EventTriggerListener.CollisionDelegate), (xm == null ) ? xm = new DelegateValue(EventTriggerListener_CollisionDelegate) : xm);
-        dict.Add(typeof(EventTriggerListener.Collision2DDelegate), (xn == null ) ? xn = new DelegateValue(EventTriggerListener_Collision2DDelegate) : xn);
-        dict.Add(typeof(EventTriggerListener.ColliderDelegate), (xo == null ) ? xo = new DelegateValue(EventTriggerListener_ColliderDelegate) : xo);
-        dict.Add(typeof(EventTriggerListener.Collider2DDelegate), (xp == null ) ? xp = new DelegateValue(EventTriggerListener_Collider2DDelegate) : xp);
-        dict.Add(typeof(Spine.Unity.SkeletonRenderer.SkeletonRendererDelegate), (xq == null ) ? xq = new DelegateValue(Spine_Unity_SkeletonRenderer_SkeletonRendererDelegate) : xq);
-        dict.Add(typeof(Spine.Unity.UpdateBonesDelegate), (xr == null ) ? xr = new DelegateValue(Spine_Unity_UpdateBonesDelegate) : xr);
-        dict.Add(typeof(Spine.Unity.SkeletonRenderer.InstructionDelegate), (xs == null ) ? xs = new DelegateValue(Spine_Unity_SkeletonRenderer_InstructionDelegate) : xs);
-        dict.Add(typeof(Spine.AnimationState.StartEndDelegate), (xt == null ) ? xt = new DelegateValue(Spine_AnimationState_StartEndDelegate) : xt);
-        dict.Add(typeof(Spine.AnimationState.EventDelegate), (xu == null ) ? xu = new DelegateValue(Spine_AnimationState_EventDelegate) : xu);
-        dict.Add(typeof(Spine.AnimationState.CompleteDelegate), (xv == null ) ? xv = new DelegateValue(Spine_AnimationState_CompleteDelegate) : xv);
-        dict.Add(typeof(LuaFramework.TeldaRexWebSocket.onMessage), (xw == null ) ? xw = new DelegateValue(LuaFramework_TeldaRexWebSocket_onMessage) : xw);
-        dict.Add(typeof(LuaFramework.TeldaRexWebSocket.onEvent), (xx == null ) ? xx = new DelegateValue(LuaFramework_TeldaRexWebSocket_onEvent) : xx);
-        dict.Add(typeof(LuaFramework.TweenValue.ValueChange), (xy == null ) ? xy = new DelegateValue(LuaFramework_TweenValue_ValueChange) : xy);
-        dict.Add(typeof(UnityEngine.UI.InputField.OnValidateInput), (xz == null ) ? xz = new DelegateValue(UnityEngine_UI_InputField_OnValidateInput) : xz);
-        dict.Add(typeof(LuaFramework.PageView.PageChangeCallBack), (ya == null ) ? ya = new DelegateValue(LuaFramework_PageView_PageChangeCallBack) : ya);
-        dict.Add(typeof(LuaFramework.TeldarexPingSearch.PingResult), (yb == null ) ? yb = new DelegateValue(LuaFramework_TeldarexPingSearch_PingResult) : yb);
-        dict.Add(typeof(LuaFramework.TeldarexAndroidBackButton.BackEvent), (yc == null ) ? yc = new DelegateValue(LuaFramework_TeldarexAndroidBackButton_BackEvent) : yc);
-        dict.Add(typeof(UnityAdsHelper.adsAccton), (yd == null ) ? yd = new DelegateValue(UnityAdsHelper_adsAccton) : yd);
+        dict.Add(typeof(Action<UnityEngine.AsyncOperation>), System_Action_UnityEngine_AsyncOperation);
+        dict.Add(typeof(UnityEngine.Canvas.WillRenderCanvases), UnityEngine_Canvas_WillRenderCanvases);
+        dict.Add(typeof(UnityEngine.RectTransform.ReapplyDrivenProperties), UnityEngine_RectTransform_ReapplyDrivenProperties);
+        dict.Add(typeof(LuaFramework.LuaBehaviour.LuaFucBack), LuaFramework_LuaBehaviour_LuaFucBack);
+        dict.Add(typeof(Action<NotiData>), System_Action_NotiData);
+        dict.Add(typeof(LuaFramework.TeldaRexBehaviour.LuaFucBack), LuaFramework_TeldaRexBehaviour_LuaFucBack);
+        dict.Add(typeof(Joy.OnClick), Joy_OnClick);
+        dict.Add(typeof(Joy.OnDragType), Joy_OnDragType);
+        dict.Add(typeof(Joy.simpleEvent), Joy_simpleEvent);
+        dict.Add(typeof(Joy.JoyMove), Joy_JoyMove);
+        dict.Add(typeof(EventTriggerListener.VoidDelegate), EventTriggerListener_VoidDelegate);
+        dict.Add(typeof(EventTriggerListener.DragDelegate), EventTriggerListener_DragDelegate);
+        dict.Add(typeof(EventTriggerListener.CollisionDelegate), EventTriggerListener_CollisionDelegate);
+        dict.Add(typeof(EventTriggerListener.Collision2DDelegate), EventTriggerListener_Collision2DDelegate);
+        dict.Add(typeof(EventTriggerListener.ColliderDelegate), EventTriggerListener_ColliderDelegate);
+        dict.Add(typeof(EventTriggerListener.Collider2DDelegate), EventTriggerListener_Collider2DDelegate);
+        dict.Add(typeof(Spine.Unity.SkeletonRenderer.SkeletonRendererDelegate), Spine_Unity_SkeletonRenderer_SkeletonRendererDelegate);
+        dict.Add(typeof(Spine.Unity.UpdateBonesDelegate), Spine_Unity_UpdateBonesDelegate);
+        dict.Add(typeof(Spine.Unity.SkeletonRenderer.InstructionDelegate), Spine_Unity_SkeletonRenderer_InstructionDelegate);
+        dict.Add(typeof(Spine.AnimationState.StartEndDelegate), Spine_AnimationState_StartEndDelegate);
+        dict.Add(typeof(Spine.AnimationState.EventDelegate), Spine_AnimationState_EventDelegate);
+        dict.Add(typeof(Spine.AnimationState.CompleteDelegate), Spine_AnimationState_CompleteDelegate);
+        dict.Add(typeof(LuaFramework.TeldaRexWebSocket.onMessage), LuaFramework_TeldaRexWebSocket_onMessage);
+        dict.Add(typeof(LuaFramework.TeldaRexWebSocket.onEvent), LuaFramework_TeldaRexWebSocket_onEvent);
+        dict.Add(typeof(LuaFramework.TweenValue.ValueChange), LuaFramework_TweenValue_ValueChange);
+        dict.Add(typeof(UnityEngine.UI.InputField.OnValidateInput), UnityEngine_UI_InputField_OnValidateInput);
+        dict.Add(typeof(LuaFramework.PageView.PageChangeCallBack), LuaFramework_PageView_PageChangeCallBack);
+        dict.Add(typeof(LuaFramework.TeldarexPingSearch.PingResult), LuaFramework_TeldarexPingSearch_PingResult);
+        dict.Add(typeof(LuaFramework.TeldarexAndroidBackButton.BackEvent), LuaFramework_TeldarexAndroidBackButton_BackEvent);
+        dict.Add(typeof(UnityAdsHelper.adsAccton), UnityAdsHelper_adsAccton);
 	}
     
     [NoToLua]
