@@ -385,11 +385,11 @@ public class LuaFramework_PageViewWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
 			// One argument wraps a plain function; a second argument must be a table, which is
 			// bound as self for each call.
-			if (num == 1)
+			if (count == 1)
 			{
 				Delegate obj = DelegateFactory.CreateDelegate(typeof(LuaFramework.PageView.PageChangeCallBack), func);
 				ToLua.Push(L, obj);

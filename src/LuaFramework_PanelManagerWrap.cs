@@ -34,9 +34,9 @@ public class LuaFramework_PanelManagerWrap
 			// to CreatePanel.
 			ToLua.CheckArgsCount(L, 3);
 			LuaFramework.PanelManager panelManager = (LuaFramework.PanelManager)ToLua.CheckObject(L, 1, typeof(LuaFramework.PanelManager));
-			string text = ToLua.CheckString(L, 2);
+			string name = ToLua.CheckString(L, 2);
 			LuaFunction func = ToLua.CheckLuaFunction(L, 3);
-			panelManager.CreatePanel(text, func);
+			panelManager.CreatePanel(name, func);
 			result = 0;
 		}
 		catch (Exception e)

@@ -32,9 +32,9 @@ public class UnityEngine_TerrainColliderWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only the zero-argument form is accepted; any argument raises a script error.
-			if (num == 0)
+			if (count == 0)
 			{
 				TerrainCollider obj = new TerrainCollider();
 				ToLua.Push(L, obj);
