@@ -66,10 +66,10 @@ namespace LuaFramework
             contentRect.anchorMin = new Vector2(0f, 0.5f);
             contentRect.pivot = new Vector2(0f, 0.5f);
             int childCount = this.content.transform.childCount;
-            float pageWidth = base.GetComponent<RectTransform>().sizeDelta.x;
+            float viewWidth = base.GetComponent<RectTransform>().sizeDelta.x;
             // For example, a 300-wide view with three children gives 900-wide content with page
             // centres at 150, 450 and 750.
-            float width = base.GetComponent<RectTransform>().sizeDelta.x * childCount;
+            float width = viewWidth * childCount;
             float height = base.GetComponent<RectTransform>().sizeDelta.y;
             contentRect.sizeDelta = new Vector2(width, height);
             for (int i = 0; i < childCount; i++)
@@ -77,7 +77,7 @@ namespace LuaFramework
                 RectTransform childRect = this.content.transform.GetChild(i).gameObject.GetComponent<RectTransform>();
                 childRect.anchorMax = new Vector2(0f, 0.5f);
                 childRect.anchorMin = new Vector2(0f, 0.5f);
-                childRect.localPosition = new Vector2((pageWidth * i) + (pageWidth / 2f), 0f);
+                childRect.localPosition = new Vector2((viewWidth * i) + (viewWidth / 2f), 0f);
             }
         }
 
